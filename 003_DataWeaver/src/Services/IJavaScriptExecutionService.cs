@@ -1,0 +1,13 @@
+using Microsoft.JSInterop;
+
+namespace DataWeaver.Services;
+
+public interface IJavaScriptExecutionService
+{
+    /// <summary>
+    /// The default body does nothing, so implementations that do not need the JS runtime can leave
+    /// it out.
+    /// </summary>
+    public void SetJSRuntime(IJSRuntime jsRuntime) { }
+    Task<(bool success, string output, string error)> ExecuteJavaScriptAsync(string code, CancellationToken ct, int timeoutMs = 15000);
+}

@@ -1,0 +1,95 @@
+using System.Net;
+using System.Net.Http.Json;
+using System.Net.ServerSentEvents;
+using System.Text.Encodings.Web;
+using System.Text.Json;
+using System.Text.Json.Serialization.Metadata;
+
+namespace GeminiDotnet;
+
+internal static class HttpClientExtensions
+{
+	public static async Task<TResp?> GetGeminiAsync<T, TResp>(this HttpClient httpClient, string uri, T? value,
+		JsonTypeInfo<T> requestTypeInfo, JsonTypeInfo<TResp> responseTypeInfo)
+	{
+		// The inner call returns a non-null task result, so the early return only guards a null
+		// response message.
+		if (await GetGeminiAsync(httpClient, uri, value, requestTypeInfo) is not { } response)
+		{
+			return default;
+		}
+
+		try
+		{
+			// Error bodies that happen to match the response shape deserialize without complaint.
+			var geminiApiResponse = await response.Content.ReadFromJsonAsync(responseTypeInfo);
+			return geminiApiResponse;
+		}
+		catch (JsonException e)
+		{
+			// The raw body is read again after the parse fails so the exception carries it for
+			// diagnosis.
+			throw new GeminiJsonException($"Failed to deserialize response from {uri} with {response.StatusCode}",
+				e, uri, await response.Content.ReadAsStringAsync(), response.StatusCode);
+		}
+	}
+
+	public static async Task<HttpResponseMessage> GetGeminiAsync<T>(this HttpClient httpClient, string uri, T? value,
+		JsonTypeInfo<T> requestTypeInfo)
+	{
+		var response = await httpClient.PostAsJsonAsync(uri, value, requestTypeInfo);
+
+		return response;
+	}
+
+	public static async IAsyncEnumerable<SseItem<TResp>> PostGeminiStreamAsync<T, TResp>(
+		this HttpClient httpClient, string uri, T value, JsonTypeInfo<T> requestTypeInfo,
+		JsonTypeInfo<TResp> responseTypeInfo, CancellationToken cancellationToken)
+	{
+		// Yielding first makes the whole request run on enumeration rather than synchronously on
+		// the caller's first MoveNext.
+		await Task.Yield();
+
+		using var response = await httpClient.PostAsJsonAsync(uri, value, requestTypeInfo, cancellationToken);
+
+		await using var stream = await response.Content.ReadAsStreamAsync(cancellationToken);
+
+		// Each SSE data payload is parsed as an array of responses built from the same options as
+		// the element type.
+		var items =
+			SseParser.CreateJson(JsonTypeInfo.CreateJsonTypeInfo<TResp[]>(responseTypeInfo.Options), stream);
+
+		// Only the first array element is kept; any further elements in one event are dropped, and
+		// an empty array throws.
+		await foreach (var item in items) yield return new SseItem<TResp>(item.Data[0], item.EventType);
+	}
+}
+
+internal sealed class GeminiJsonException(
+	string message,
+	JsonException jsonException,
+	string uri,
+	string content,
+	HttpStatusCode statusCode)
+	: GeminiException(message, jsonException, uri, content, statusCode), IEnrichedException;
+
+public class GeminiException(
+	string message, Exception e, string uri, string content, HttpStatusCode statusCode) :
+	Exception(message, e)
+{
+	public HttpStatusCode StatusCode { get; } = statusCode;
+
+	public string Content { get; } = content;
+
+	public string Uri { get; } = uri;
+
+	/// <summary>
+	/// Detail repeats the body in full, so large error bodies make ToString output large.
+	/// </summary>
+	public string Detail => $"Received status code {StatusCode} from {Uri} with content '{Content}'";
+
+	public override string ToString()
+	{
+		return $"{Message} {base.ToString()} {Detail}";
+	}
+}

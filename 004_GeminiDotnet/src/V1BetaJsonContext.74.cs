@@ -1,0 +1,85 @@
+using System.Collections.Generic;
+using System.Text.Json.Serialization;
+
+namespace GeminiDotnet;
+
+// Source-generated serialization context: only the types listed below (and the types reachable
+// from their members) get precomputed metadata, so a new request or response shape must be added
+// here or serializing it through this context fails at runtime instead of falling back to
+// reflection. WriteIndented is off so request bodies go out compact. AllowReadingFromString lets
+// numeric members accept values sent as JSON strings, e.g. "42" reads into an integer member as
+// 42; without it such payloads throw during deserialization.
+[JsonSourceGenerationOptions(
+    WriteIndented = false,
+    NumberHandling = JsonNumberHandling.AllowReadingFromString
+)]
+[JsonSerializable(typeof(Dictionary<string, object?>))]
+[JsonSerializable(typeof(ErrorResponse))]
+[JsonSerializable(typeof(V1Beta.ListOperationsResponse))]
+[JsonSerializable(typeof(V1Beta.Operation))]
+[JsonSerializable(typeof(V1Beta.Empty))]
+[JsonSerializable(typeof(V1Beta.Batches.EmbedContentBatch))]
+[JsonSerializable(typeof(V1Beta.Batches.GenerateContentBatch))]
+[JsonSerializable(typeof(V1Beta.CachedContents.ListCachedContentsResponse))]
+[JsonSerializable(typeof(V1Beta.CachedContents.CachedContent))]
+[JsonSerializable(typeof(V1Beta.Corpora.ListCorporaResponse))]
+[JsonSerializable(typeof(V1Beta.Corpora.Corpus))]
+[JsonSerializable(typeof(V1Beta.ListPermissionsResponse))]
+[JsonSerializable(typeof(V1Beta.Permission))]
+[JsonSerializable(typeof(V1Beta.GenerateContentRequest))]
+[JsonSerializable(typeof(V1Beta.GenerateContentResponse))]
+[JsonSerializable(typeof(V1Beta.Files.ListFilesResponse))]
+[JsonSerializable(typeof(V1Beta.Files.CreateFileRequest))]
+[JsonSerializable(typeof(V1Beta.Files.CreateFileResponse))]
+[JsonSerializable(typeof(V1Beta.FilesRegister.RegisterFilesRequest))]
+[JsonSerializable(typeof(V1Beta.FilesRegister.RegisterFilesResponse))]
+[JsonSerializable(typeof(V1Beta.Files.File))]
+[JsonSerializable(typeof(V1Beta.Files.DownloadFileResponse))]
+[JsonSerializable(typeof(V1Beta.FileSearchStores.ListFileSearchStoresResponse))]
+[JsonSerializable(typeof(V1Beta.FileSearchStores.FileSearchStore))]
+[JsonSerializable(typeof(V1Beta.FileSearchStores.ImportFileRequest))]
+[JsonSerializable(typeof(V1Beta.FileSearchStores.ImportFileOperation))]
+[JsonSerializable(typeof(V1Beta.FileSearchStores.UploadToFileSearchStoreRequest))]
+[JsonSerializable(typeof(V1Beta.FileSearchStores.UploadToFileSearchStoreOperation))]
+[JsonSerializable(typeof(V1Beta.FileSearchStores.ListDocumentsResponse))]
+[JsonSerializable(typeof(V1Beta.FileSearchStores.Document))]
+[JsonSerializable(typeof(V1Beta.GeneratedFiles.ListGeneratedFilesResponse))]
+[JsonSerializable(typeof(V1Beta.GeneratedFiles.GeneratedFile))]
+[JsonSerializable(typeof(V1Beta.Models.ListModelsResponse))]
+[JsonSerializable(typeof(V1Beta.Models.Model))]
+[JsonSerializable(typeof(V1Beta.AsyncBatchEmbedContentRequest))]
+[JsonSerializable(typeof(V1Beta.AsyncBatchEmbedContentOperation))]
+[JsonSerializable(typeof(V1Beta.Models.BatchEmbedContentsRequest))]
+[JsonSerializable(typeof(V1Beta.Models.BatchEmbedContentsResponse))]
+[JsonSerializable(typeof(V1Beta.Models.BatchEmbedTextRequest))]
+[JsonSerializable(typeof(V1Beta.Models.BatchEmbedTextResponse))]
+[JsonSerializable(typeof(V1Beta.BatchGenerateContentRequest))]
+[JsonSerializable(typeof(V1Beta.BatchGenerateContentOperation))]
+[JsonSerializable(typeof(V1Beta.Models.CountMessageTokensRequest))]
+[JsonSerializable(typeof(V1Beta.Models.CountMessageTokensResponse))]
+[JsonSerializable(typeof(V1Beta.Models.CountTextTokensRequest))]
+[JsonSerializable(typeof(V1Beta.Models.CountTextTokensResponse))]
+[JsonSerializable(typeof(V1Beta.Models.CountTokensRequest))]
+[JsonSerializable(typeof(V1Beta.Models.CountTokensResponse))]
+[JsonSerializable(typeof(V1Beta.Models.EmbedContentRequest))]
+[JsonSerializable(typeof(V1Beta.Models.EmbedContentResponse))]
+[JsonSerializable(typeof(V1Beta.Models.EmbedTextRequest))]
+[JsonSerializable(typeof(V1Beta.Models.EmbedTextResponse))]
+[JsonSerializable(typeof(V1Beta.Models.GenerateAnswerRequest))]
+[JsonSerializable(typeof(V1Beta.Models.GenerateAnswerResponse))]
+[JsonSerializable(typeof(V1Beta.Models.GenerateMessageRequest))]
+[JsonSerializable(typeof(V1Beta.Models.GenerateMessageResponse))]
+[JsonSerializable(typeof(V1Beta.GenerateTextRequest))]
+[JsonSerializable(typeof(V1Beta.GenerateTextResponse))]
+[JsonSerializable(typeof(V1Beta.Models.PredictRequest))]
+[JsonSerializable(typeof(V1Beta.Models.PredictResponse))]
+[JsonSerializable(typeof(V1Beta.Models.PredictLongRunningRequest))]
+[JsonSerializable(typeof(V1Beta.Models.PredictLongRunningOperation))]
+[JsonSerializable(typeof(V1Beta.TunedModels.ListTunedModelsResponse))]
+[JsonSerializable(typeof(V1Beta.TunedModels.TunedModel))]
+[JsonSerializable(typeof(V1Beta.TunedModels.CreateTunedModelOperation))]
+[JsonSerializable(typeof(V1Beta.TunedModels.TransferOwnershipRequest))]
+[JsonSerializable(typeof(V1Beta.TunedModels.TransferOwnershipResponse))]
+internal partial class V1BetaJsonContext : JsonSerializerContext
+{
+}

@@ -1,0 +1,43 @@
+#pragma warning disable CS9113 // Parameter is unread.
+
+namespace GeminiDotnet;
+
+using GeminiDotnet.V1;
+using GeminiDotnet.V1.Batches;
+using GeminiDotnet.V1.Models;
+using GeminiDotnet.V1.TunedModels;
+using System.Collections.Generic;
+using System.Text.Json.Serialization;
+
+[JsonSourceGenerationOptions(
+    WriteIndented = false,
+    NumberHandling = JsonNumberHandling.AllowReadingFromString
+)]
+// Meta
+[JsonSerializable(typeof(Dictionary<string, object>))]
+[JsonSerializable(typeof(ErrorResponse))]
+// V1
+[JsonSerializable(typeof(ListOperationsResponse))]
+[JsonSerializable(typeof(Operation))]
+[JsonSerializable(typeof(Empty))]
+// .
+[JsonSerializable(typeof(EmbedContentBatch))]
+[JsonSerializable(typeof(GenerateContentBatch))]
+[JsonSerializable(typeof(GenerateContentRequest))]
+[JsonSerializable(typeof(GenerateContentResponse))]
+[JsonSerializable(typeof(ListModelsResponse))]
+[JsonSerializable(typeof(Model))]
+// .
+[JsonSerializable(typeof(AsyncBatchEmbedContentRequest))]
+[JsonSerializable(typeof(AsyncBatchEmbedContentOperation))]
+[JsonSerializable(typeof(BatchEmbedContentsRequest))]
+[JsonSerializable(typeof(BatchEmbedContentsResponse))]
+[JsonSerializable(typeof(BatchGenerateContentRequest))]
+[JsonSerializable(typeof(BatchGenerateContentOperation))]
+[JsonSerializable(typeof(CountTokensRequest))]
+[JsonSerializable(typeof(CountTokensResponse))]
+[JsonSerializable(typeof(EmbedContentRequest))]
+[JsonSerializable(typeof(EmbedContentResponse))]
+// .
+[JsonSerializable(typeof(CancelOperationRequest))]
+internal partial class V1JsonContext : JsonSerializerContext;

@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using System.Text.Encodings.Web;
+using System.Text.Json.Serialization;
+using GeminiDotnet;
+using GeminiDotnet.V1;
+using GeminiDotnet.V1.Batches;
+using GeminiDotnet.V1.Models;
+using GeminiDotnet.V1.TunedModels;
+
+namespace GeminiDotnet;
+
+#pragma warning disable CS1591
+[JsonSerializable(typeof(Dictionary<string, object>))]
+[JsonSerializable(typeof(ErrorResponse))]
+[JsonSerializable(typeof(ListOperationsResponse))]
+[JsonSerializable(typeof(Operation))]
+[JsonSerializable(typeof(Empty))]
+[JsonSerializable(typeof(EmbedContentBatch))]
+[JsonSerializable(typeof(GenerateContentBatch))]
+[JsonSerializable(typeof(GenerateContentRequest))]
+[JsonSerializable(typeof(GenerateContentResponse))]
+[JsonSerializable(typeof(ListModelsResponse))]
+[JsonSerializable(typeof(Model))]
+[JsonSerializable(typeof(AsyncBatchEmbedContentRequest))]
+[JsonSerializable(typeof(AsyncBatchEmbedContentOperation))]
+[JsonSerializable(typeof(BatchEmbedContentsRequest))]
+[JsonSerializable(typeof(BatchEmbedContentsResponse))]
+[JsonSerializable(typeof(BatchGenerateContentRequest))]
+[JsonSerializable(typeof(BatchGenerateContentOperation))]
+[JsonSerializable(typeof(CountTokensRequest))]
+[JsonSerializable(typeof(CountTokensResponse))]
+[JsonSerializable(typeof(EmbedContentRequest))]
+[JsonSerializable(typeof(EmbedContentResponse))]
+[JsonSerializable(typeof(CancelOperationRequest))]
+[JsonSourceGenerationOptions(
+    WriteIndented = false,
+    NumberHandling = JsonNumberHandling.AllowReadingFromString
+)]
+internal partial class V1JsonContext : JsonSerializerContext;
+#pragma warning restore CS1591
