@@ -11,6 +11,11 @@ public sealed record GeminiClientOptions
     public required string ApiKey { get; set; }
 
     /// <summary>
+    /// Base address of the Gemini API (or of a proxy in front of it).
+    /// </summary>
+    public Uri? Endpoint { get; set; }
+
+    /// <summary>
     /// API version, v1 by default.
     /// This value is used to generate the request endpoints for Gemini API.
     /// </summary>

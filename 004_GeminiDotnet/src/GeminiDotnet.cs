@@ -4,6 +4,7 @@ using System.Text.Json.Serialization;
 using System.Text.Json.Serialization.Metadata;
 using GeminiDotnet.ContentGeneration;
 using GeminiDotnet.Embeddings;
+using GeminiDotnet.V1Beta;
 
 namespace GeminiDotnet;
 
@@ -87,5 +88,11 @@ public class GeminiClient(HttpClient httpClient)
 [JsonSerializable(typeof(EmbedContentRequest))]
 [JsonSerializable(typeof(EmbedContentResponse))]
 [JsonSerializable(typeof(ErrorResponse))]
-[JsonSourceGenerationOptions(WriteIndented = false, RespectNullableAnnotations = true)]
+[JsonSourceGenerationOptions(WriteIndented = false, RespectNullableAnnotations = true,
+	PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase, DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull)]
 internal sealed partial class JsonContext : JsonSerializerContext;
+
+[JsonSerializable(typeof(GenerateContentResponse))]
+[JsonSourceGenerationOptions(WriteIndented = false, RespectNullableAnnotations = true,
+	PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase, DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull)]
+internal sealed partial class ResponseJsonContext : JsonSerializerContext;

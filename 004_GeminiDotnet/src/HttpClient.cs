@@ -56,8 +56,9 @@ internal static class HttpClientExtensions
 
 		// Each SSE data payload is parsed as an array of responses built from the same options as
 		// the element type.
-		var items =
-			SseParser.CreateJson(JsonTypeInfo.CreateJsonTypeInfo<TResp[]>(responseTypeInfo.Options), stream);
+		var arrayTypeInfo = JsonTypeInfo.CreateJsonTypeInfo<TResp[]>(responseTypeInfo.Options);
+		var items = SseParser.Create(stream, (_, data) => JsonSerializer.Deserialize(data, arrayTypeInfo)!)
+			.EnumerateAsync(cancellationToken);
 
 		// Only the first array element is kept; any further elements in one event are dropped, and
 		// an empty array throws.

@@ -11,7 +11,36 @@ namespace GeminiDotnet.ContentGeneration;
 /// <remarks>
 /// Request documentation: <see href="https://ai.google.dev/api/generate-content#request-body"/>.
 /// </remarks>
-public record GenerateContentRequest(IReadOnlyList<Content> Contents, GenerationConfig? Config = null);
+public record GenerateContentRequest(
+    IReadOnlyList<Content> Contents,
+    [property: JsonPropertyName("generationConfig")] GenerationConfig? Config = null)
+{
+    /// <summary>
+    /// Optional. Tools the model may use to generate the next response.
+    /// </summary>
+    public IEnumerable<FunctionCalling.Tool>? Tools { get; init; }
+
+    /// <summary>
+    /// Optional. Configuration for the tools given in <see cref="Tools"/>.
+    /// </summary>
+    [JsonPropertyName("toolConfig")]
+    public ToolConfig? ToolConfiguration { get; init; }
+
+    /// <summary>
+    /// Optional. Settings for blocking unsafe content.
+    /// </summary>
+    public IEnumerable<Safety.SafetySetting>? SafetySettings { get; init; }
+
+    /// <summary>
+    /// Optional. Developer-set system instruction (text only).
+    /// </summary>
+    public Content? SystemInstruction { get; init; }
+
+    /// <summary>
+    /// Optional. Name of cached content to use as context, <c>cachedContents/{id}</c>.
+    /// </summary>
+    public string? CachedContent { get; init; }
+}
 
 #region Response
 

@@ -1,0 +1,40 @@
+using GeminiDotnet.ContentGeneration.FunctionCalling;
+using GeminiDotnet.V1Beta;
+
+namespace GeminiDotnet.ContentGeneration;
+
+/// <summary>
+/// A turn of the conversation: its role (<c>user</c> or <c>model</c>) and its parts.
+/// </summary>
+public sealed record Content
+{
+    /// <summary>
+    /// Optional. The producer of the content, <c>user</c> or <c>model</c>.
+    /// </summary>
+    public string? Role { get; init; }
+
+    public required IReadOnlyList<Part> Parts { get; init; }
+}
+
+/// <summary>
+/// One piece of a <see cref="Content"/>: text, a function call or a function response.
+/// </summary>
+public sealed record Part
+{
+    /// <summary>
+    /// Whether the part is a thought of the model rather than part of its answer.
+    /// </summary>
+    [JsonPropertyName("thought"), JsonIgnore(Condition = JsonIgnoreCondition.WhenWritingDefault)]
+    public bool IsThought { get; init; }
+
+    /// <summary>
+    /// Opaque signature of the model's thinking; it goes back with the part in later turns.
+    /// </summary>
+    public string? ThoughtSignature { get; init; }
+
+    public string? Text { get; init; }
+
+    public FunctionCall? FunctionCall { get; init; }
+
+    public FunctionResponse? FunctionResponse { get; init; }
+}
