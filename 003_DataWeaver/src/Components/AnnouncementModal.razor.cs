@@ -4,7 +4,7 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.JSInterop;
-using DataWeaver.Services.AccountService;
+using static DataWeaver.Services.AccountService;
 
 namespace DataWeaver.Components;
 

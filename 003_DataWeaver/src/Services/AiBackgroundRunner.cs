@@ -325,7 +325,7 @@ public sealed class AiBackgroundRunner
             async () => await st.SaveToDiskAsync(),
             ct);
 
-        var aiAgent = chatClient.CreateAIAgent(
+        var aiAgent = chatClient.AsAIAgent(
             instructions: context7Json,
             tools: new List<AITool>
             {
@@ -357,16 +357,16 @@ public sealed class AiBackgroundRunner
                 {
                     var json = await _storage.ReadTextAsync(threadPath);
                     using var doc = JsonDocument.Parse(json);
-                    agentSession = aiAgent.DeserializeThread(doc.RootElement);
+                    agentSession = await aiAgent.DeserializeSessionAsync(doc.RootElement);
                 }
                 catch
                 {
-                    agentSession = aiAgent.GetNewThread();
+                    agentSession = await aiAgent.CreateSessionAsync();
                 }
             }
             else
             {
-                agentSession = aiAgent.GetNewThread();
+                agentSession = await aiAgent.CreateSessionAsync();
             }
 
             st.ActiveThread = agentSession;
@@ -462,7 +462,7 @@ public sealed class AiBackgroundRunner
                 streamingTextBuffer.Clear();
             }
 
-            var approvalResponses = flowNodes.OfType<FunctionApprovalResponseContent>().ToList();
+            var approvalResponses = flowNodes.OfType<ToolApprovalResponseContent>().ToList();
             if (approvalResponses.Count > 0)
             {
                 var resultContent = approvalResponses.First().RawRepresentation?.ToString() ?? "";
@@ -478,7 +478,7 @@ public sealed class AiBackgroundRunner
                 RaiseUpdated(st.SessionId);
             }
 
-            var approvalRequests = flowNodes.OfType<FunctionApprovalRequestContent>().ToList();
+            var approvalRequests = flowNodes.OfType<ToolApprovalRequestContent>().ToList();
 
             if (approvalRequests.Count == 0) 
             {
@@ -496,14 +496,15 @@ public sealed class AiBackgroundRunner
             // Only the first approval request is answered on each pass. Any other requests in the
             // same reply are not answered on this pass.
             var request = approvalRequests.First();
-            var funcName = request.FunctionCall.Name;
+            var functionCall = request.ToolCall as FunctionCallContent;
+            var funcName = functionCall?.Name;
 
             lock (st.Lock)
             {
                 var outCell = st.Cells.FirstOrDefault(c => c.Id == req.ResultCellId);
                 if (outCell != null)
                 {
-                    string purpose = request.FunctionCall.Arguments?.TryGetValue("purpose", out var p) == true
+                    string purpose = functionCall?.Arguments?.TryGetValue("purpose", out var p) == true
                         ? p?.ToString() ?? ""
                         : "";
 
@@ -535,7 +536,7 @@ public sealed class AiBackgroundRunner
             if (agentSession != null)
             {
                 var threadPath = Path.Combine(st.HistoryDir, st.SessionId + ".thread.json");
-                var rawJson = agentSession.Serialize(JsonSerializerOptions.Web).GetRawText();
+                var rawJson = (await aiAgent.SerializeSessionAsync(agentSession, JsonSerializerOptions.Web)).GetRawText();
                 await _storage.WriteTextAsync(threadPath, rawJson);
             }
         }
@@ -751,7 +752,7 @@ public sealed class AiBackgroundRunner
         var packageAppModelId = GetPackageAppModelId();
         var rawClient = CreateChatClient(backendProxyUrl, authToken, packageAppModelId, GetPackageAppModelProvider(), "package-app");
         var chatClient = new ChatClientBuilder(rawClient).UseFunctionInvocation().Build();
-        var aiAgent = chatClient.CreateAIAgent(instructions: finalPrompt);
+        var aiAgent = chatClient.AsAIAgent(instructions: finalPrompt);
         
         // 获取会话历史
         var session = st.ActiveThread;
@@ -766,7 +767,7 @@ public sealed class AiBackgroundRunner
                 {
                     var json = await _storage.ReadTextAsync(threadPath);
                     using var doc = JsonDocument.Parse(json);
-                    session = aiAgent.DeserializeThread(doc.RootElement);
+                    session = await aiAgent.DeserializeSessionAsync(doc.RootElement);
                 }
                 catch
                 {
@@ -776,7 +777,7 @@ public sealed class AiBackgroundRunner
 
         if (session == null)
         {
-            session = aiAgent.GetNewThread();
+            session = await aiAgent.CreateSessionAsync();
         }
 
         var result = await aiAgent.RunAsync(new ChatMessage(ChatRole.User, "请根据我们的对话历史，生成Python应用代码。"), session);

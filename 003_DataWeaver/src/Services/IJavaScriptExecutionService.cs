@@ -9,5 +9,5 @@ public interface IJavaScriptExecutionService
     /// it out.
     /// </summary>
     public void SetJSRuntime(IJSRuntime jsRuntime) { }
-    Task<(bool success, string output, string error)> ExecuteJavaScriptAsync(string code, CancellationToken ct, int timeoutMs = 15000);
+    Task<(bool Ok, string Result, string Error)> ExecuteJavaScriptAsync(string code, CancellationToken ct, int timeoutMs = 15000);
 }

@@ -35,8 +35,8 @@ public interface IPythonService
     /// <summary>执行Python代码</summary>
     /// <param name="code">python代码，打印字符串。数据文件用 @文件名 引用 </param>
     /// <returns>成功与否、执行后的数据、执行后的Error信息数据</returns>
-    public (bool success, string? model, string? data, string? error) ExecutePython(string code);
+    public (bool Success, string Stdout, string ErrorMessage, string Stderr) ExecutePython(string code);
 
     /// <summary>异步执行 Python 代码</summary>
-    Task<(bool success,string? model, string? data, string? error)> ExecutePythonAsync(string code, CancellationToken ct, int timeoutMs = 30000);
+    Task<(bool Success, string Stdout, string ErrorMessage, string Stderr)> ExecutePythonAsync(string code, CancellationToken ct, int timeoutMs = 30000);
 }

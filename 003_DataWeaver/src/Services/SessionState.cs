@@ -40,7 +40,7 @@ public sealed class SessionState
     public Channel<AiRunRequest> Queue { get; } = Channel.CreateUnbounded<AiRunRequest>(
         new UnboundedChannelOptions { SingleReader = true, SingleWriter = false });
 
-    public AgentThread? ActiveThread { get; set; }
+    public AgentSession? ActiveThread { get; set; }
     public int StepCounter { get; set; }
     public bool IsRunning { get; set; }
     public string? ActiveResultCellId { get; set; }

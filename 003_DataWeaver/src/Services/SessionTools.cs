@@ -92,26 +92,26 @@ namespace DataWeaver.Services
             var endTime = DateTime.Now;
 
             string callDisplay;
-            if (exec.Ok)
+            if (exec.Success)
             {
                 var sb = new StringBuilder();
-                if (!string.IsNullOrEmpty(exec.stdout))
+                if (!string.IsNullOrEmpty(exec.Stdout))
                 {
-                    sb.Append(exec.stdout);
+                    sb.Append(exec.Stdout);
                 }
-                if (!string.IsNullOrEmpty(exec.stderr) && isOutError)
+                if (!string.IsNullOrEmpty(exec.Stderr) && isOutError)
                 {
                     if (sb.Length > 0)
                     {
                         sb.AppendLine();
                     }
-                    sb.Append("STDERR:\n").Append(exec.stderr);
+                    sb.Append("STDERR:\n").Append(exec.Stderr);
                 }
                 callDisplay = sb.Length == 0 ? "OK" : sb.ToString();
             }
             else
             {
-                callDisplay = $"ERROR: {exec.error}\n\nSTDOUT:\n{exec.stdout}\n\nSTDERR:\n{exec.stderr}";
+                callDisplay = $"ERROR: {exec.ErrorMessage}\n\nSTDOUT:\n{exec.Stdout}\n\nSTDERR:\n{exec.Stderr}";
             }
           
             _ct.ThrowIfCancellationRequested();
@@ -565,11 +565,11 @@ namespace DataWeaver.Services
             newItem.EndTime = DateTime.Now;
 
             string stdoutText;
-            try { stdoutText = exec.stdout?.ToString() ?? ""; }
+            try { stdoutText = exec.Stdout?.ToString() ?? ""; }
             catch { stdoutText = ""; }
 
             bool execOk;
-            try { execOk = exec.Ok; }
+            try { execOk = exec.Success; }
             catch { execOk = false; }
 
             if (execOk)
@@ -628,7 +628,7 @@ namespace DataWeaver.Services
                 newItem.IsCodeExpanded = true;
 
                 string stderrText;
-                try { stderrText = exec.stderr?.ToString() ?? ""; }
+                try { stderrText = exec.Stderr?.ToString() ?? ""; }
                 catch { stderrText = ""; }
 
                 newItem.Html = "<div class='text-danger'>" + System.Net.WebUtility.HtmlEncode(stderrText) + "</div>";
