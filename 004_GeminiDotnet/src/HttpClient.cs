@@ -10,11 +10,12 @@ namespace GeminiDotnet;
 internal static class HttpClientExtensions
 {
 	public static async Task<TResp?> GetGeminiAsync<T, TResp>(this HttpClient httpClient, string uri, T? value,
-		JsonTypeInfo<T> requestTypeInfo, JsonTypeInfo<TResp> responseTypeInfo)
+		JsonTypeInfo<T> requestTypeInfo, JsonTypeInfo<TResp> responseTypeInfo,
+		CancellationToken cancellationToken = default)
 	{
 		// The inner call returns a non-null task result, so the early return only guards a null
 		// response message.
-		if (await GetGeminiAsync(httpClient, uri, value, requestTypeInfo) is not { } response)
+		if (await GetGeminiAsync(httpClient, uri, value, requestTypeInfo, cancellationToken) is not { } response)
 		{
 			return default;
 		}
@@ -22,7 +23,7 @@ internal static class HttpClientExtensions
 		try
 		{
 			// Error bodies that happen to match the response shape deserialize without complaint.
-			var geminiApiResponse = await response.Content.ReadFromJsonAsync(responseTypeInfo);
+			var geminiApiResponse = await response.Content.ReadFromJsonAsync(responseTypeInfo, cancellationToken);
 			return geminiApiResponse;
 		}
 		catch (JsonException e)
@@ -35,9 +36,9 @@ internal static class HttpClientExtensions
 	}
 
 	public static async Task<HttpResponseMessage> GetGeminiAsync<T>(this HttpClient httpClient, string uri, T? value,
-		JsonTypeInfo<T> requestTypeInfo)
+		JsonTypeInfo<T> requestTypeInfo, CancellationToken cancellationToken = default)
 	{
-		var response = await httpClient.PostAsJsonAsync(uri, value, requestTypeInfo);
+		var response = await httpClient.PostAsJsonAsync(uri, value, requestTypeInfo, cancellationToken);
 
 		return response;
 	}
