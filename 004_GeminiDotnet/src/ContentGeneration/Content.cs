@@ -13,7 +13,10 @@ public sealed record Content
     /// </summary>
     public string? Role { get; init; }
 
-    public required IReadOnlyList<Part> Parts { get; init; }
+    /// <summary>
+    /// The parts; a candidate stopped early (e.g. by MAX_TOKENS) may come without any.
+    /// </summary>
+    public IReadOnlyList<Part> Parts { get; init; } = [];
 }
 
 /// <summary>

@@ -126,7 +126,7 @@ public sealed class GeminiChatClient : IChatClient
 			{
 				switch (content)
 				{
-					case TextContent text:
+					case TextContent text when text.Text.Length > 0:
 						parts.Add(new Part { Text = text.Text });
 						break;
 					case FunctionCallContent call:
