@@ -1,0 +1,74 @@
+using DataWeaver.Services;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+
+namespace DataWeaver.Tests;
+
+public class SessionTests
+{
+    private static string Chunk(string delta, string? finish = null)
+        => "data: {\"id\":\"c1\",\"object\":\"chat.completion.chunk\",\"created\":0,\"model\":\"m\",\"choices\":[{\"index\":0,\"delta\":"
+           + delta + ",\"finish_reason\":" + (finish == null ? "null" : $"\"{finish}\"") + "}]}\n\n";
+
+    /// <summary>
+    /// The stand-in model: the title route gets a title; a chat without a tool result asks for
+    /// RunPython; one with a tool result answers with text.
+    /// </summary>
+    private static (int, string) Model(string path, string body)
+    {
+        if (path.Contains("title-generation"))
+            return (200, "{\"id\":\"t\",\"object\":\"chat.completion\",\"created\":0,\"model\":\"m\",\"choices\":[{\"index\":0,\"message\":{\"role\":\"assistant\",\"content\":\"“Sum analysis”\"},\"finish_reason\":\"stop\"}]}");
+        if (!body.Contains("\"role\":\"tool\""))
+            return (200, Chunk("{\"role\":\"assistant\",\"tool_calls\":[{\"index\":0,\"id\":\"call_1\",\"type\":\"function\",\"function\":{\"name\":\"RunPython\",\"arguments\":\"{\\\"code\\\":\\\"print(40+2)\\\",\\\"purpose\\\":\\\"add\\\"}\"}}]}")
+                         + Chunk("{}", "tool_calls") + "data: [DONE]\n\n");
+        var toolResult = body.Contains("42") ? "The answer is 42." : "No result.";
+        return (200, Chunk("{\"role\":\"assistant\",\"content\":\"" + toolResult + "\"}") + Chunk("{}", "stop") + "data: [DONE]\n\n");
+    }
+
+    [Fact]
+    public async Task Session_chat_runs_python_then_is_titled_renamed_exported_and_deleted()
+    {
+        using var server = new LocalServer(Model);
+        var services = new ServiceCollection()
+            .AddSingleton<IConfiguration>(new ConfigurationBuilder().Build())
+            .AddSingleton<IStorageService, FileSystemStorageService>()
+            .AddSingleton<IPythonService>(TestPython.Place())
+            .AddSingleton<IJavaScriptExecutionService, WebViewJavaScriptService>()
+            .AddSingleton(new AccountService(new ConfigurationBuilder().Build()))
+            .AddSingleton<I18nService>()
+            .AddSingleton<AiBackgroundRunner>()
+            .BuildServiceProvider();
+        var runner = services.GetRequiredService<AiBackgroundRunner>();
+        var shared = Path.Combine(Path.GetTempPath(), "dw-session-" + Guid.NewGuid().ToString("N"));
+
+        var id = await runner.CreateNewSessionAsync(shared);
+        await runner.EnqueueUserMessageAsync(new AiRunRequest(id, shared, Path.Combine(shared, "ai-temp"), ["data.csv"])
+        {
+            RawText = "What is 40 + 2?", BackendProxyUrl = server.Url, AuthToken = "gk_test"
+        });
+
+        var deadline = DateTime.UtcNow.AddSeconds(60);
+        while ((runner.GetSnapshot(id).Cells.Last().Content != "完成" || runner.IsTitleGenerating(id)) && DateTime.UtcNow < deadline)
+            await Task.Delay(100);
+        var outCell = runner.GetSnapshot(id).Cells.Last();
+        Assert.Equal("完成", outCell.Content);
+        Assert.Contains(outCell.Outputs, o => o.PyCode == "print(40+2)" && o.Html!.Contains("42") && !o.IsError);
+        Assert.Contains(outCell.Outputs, o => o.Html!.Contains("The answer is 42."));
+        Assert.Equal("Sum analysis", Assert.Single(await runner.GetSessionListAsync(shared)).Title);
+
+        Assert.True(await runner.RenameSessionAsync(shared, id, " Renamed "));
+        var reloaded = new AiBackgroundRunner(services.GetRequiredService<IServiceScopeFactory>(), services.GetRequiredService<IConfiguration>(),
+            services.GetRequiredService<AccountService>(), services.GetRequiredService<I18nService>(), services.GetRequiredService<IStorageService>());
+        await reloaded.LoadSessionAsync(shared, id);
+        Assert.Equal(2, reloaded.GetSnapshot(id).Cells.Count);
+        Assert.Equal("Renamed", Assert.Single(await reloaded.GetSessionListAsync(shared)).Title);
+
+        var html = await File.ReadAllTextAsync(await reloaded.ExportSessionToHtmlAsync(shared, id, Path.Combine(shared, "exports-html")));
+        Assert.Contains("Renamed", html);
+        Assert.Contains("What is 40 + 2?", html);
+        Assert.Contains("The answer is 42.", html);
+
+        await reloaded.DeleteSessionAsync(shared, id);
+        Assert.Empty(await reloaded.GetSessionListAsync(shared));
+    }
+}
