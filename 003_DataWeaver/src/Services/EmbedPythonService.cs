@@ -24,7 +24,7 @@ public class EmbedPythonService : IPythonService
     private readonly PyodidePythonService _aiService;
     private string? _pythonDirectory;
 
-    public EmbedPythonService(IStorageService? storage = null, AccountService? accountService = null)
+    public EmbedPythonService(AccountService? accountService = null)
     {
         _sharedDataDir = AppPaths.GetSharedDataDir();
         Directory.CreateDirectory(_sharedDataDir);
