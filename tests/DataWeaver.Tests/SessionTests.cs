@@ -55,6 +55,8 @@ public class SessionTests
         Assert.Contains(outCell.Outputs, o => o.PyCode == "print(40+2)" && o.Html!.Contains("42") && !o.IsError);
         Assert.Contains(outCell.Outputs, o => o.Html!.Contains("The answer is 42."));
         Assert.Equal("Sum analysis", Assert.Single(await runner.GetSessionListAsync(shared)).Title);
+        // The agent's conversation is saved beside the session, so a reload continues it.
+        Assert.Contains("The answer is 42.", await File.ReadAllTextAsync(Path.Combine(shared, "history", id + ".thread.json")));
 
         Assert.True(await runner.RenameSessionAsync(shared, id, " Renamed "));
         var reloaded = new AiBackgroundRunner(services.GetRequiredService<IServiceScopeFactory>(), services.GetRequiredService<IConfiguration>(),
