@@ -6,7 +6,8 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.FluentUI.AspNetCore.Components;
-using Microsoft.FluentUI.AspNetCore.Components.Icons.Regular.Size20;
+using static Microsoft.FluentUI.AspNetCore.Components.Icons.Regular.Size20;
+using Color = Microsoft.FluentUI.AspNetCore.Components.Color;
 
 namespace ClipXform.Components
 {

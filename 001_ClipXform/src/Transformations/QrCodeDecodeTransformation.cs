@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Threading.Tasks;
 using Microsoft.FluentUI.AspNetCore.Components;
-using Microsoft.FluentUI.AspNetCore.Components.Icons.Regular.Size24;
+using static Microsoft.FluentUI.AspNetCore.Components.Icons.Regular.Size24;
 using ZXing;
 using ZXing.Common;
 using ZXing.Windows.Compatibility;

@@ -1,0 +1,9 @@
+namespace ClipXform.Services;
+
+/// <summary>
+/// The built-in transformations.
+/// </summary>
+public interface ITransformationService
+{
+    IReadOnlyList<ITransformation> GetAvailableTransformations();
+}

@@ -1,0 +1,66 @@
+// The ClipXform.* functions the components call through JS interop, and the keyboard routing:
+// keys go to the command palette while it is open, else to the current page and the layout.
+window.ClipXform = (() => {
+    let layout = null;
+    let palette = null;
+    let snippetPage = null;
+
+    // Messages to the desktop window (a WebView2 host) when there is one; a browser has none.
+    const tellHost = (type) => window.chrome?.webview?.postMessage({ type });
+
+    const isTyping = (e) => e.composedPath().some(el =>
+        el instanceof HTMLElement && (el.matches('input, textarea, fluent-text-field, fluent-text-area, fluent-combobox') || el.isContentEditable));
+    const isSearchBox = (e) => e.composedPath().some(el => el instanceof HTMLElement && el.matches('fluent-text-field'));
+    const dialogOpen = () => !!document.querySelector('fluent-dialog:not([hidden])');
+
+    document.addEventListener('keydown', (e) => {
+        const ctrl = e.ctrlKey || e.metaKey;
+        const call = (target, method, ...args) => { e.preventDefault(); target.invokeMethodAsync(method, ...args); };
+
+        if (palette) {
+            if (e.key === 'ArrowDown') return call(palette, 'NavigateSelection', 1);
+            if (e.key === 'ArrowUp') return call(palette, 'NavigateSelection', -1);
+            if (e.key === 'Enter') return call(palette, 'ConfirmSelection');
+            if (e.key === 'Escape') return call(palette, 'ClosePalette');
+            if (ctrl && e.shiftKey && e.code === 'KeyP') return call(palette, 'ClosePalette');
+            return;
+        }
+        if (layout && ctrl && e.shiftKey && e.code === 'KeyP') return call(layout, 'ToggleCommandPalette');
+        if (layout && e.key === 'Escape') return call(layout, 'HandleEscKey');
+        if (dialogOpen()) return;
+        if (layout && e.key === '?' && !isTyping(e)) return call(layout, 'HandleHelpKey');
+
+        if (snippetPage) {
+            if (e.key === 'ArrowDown' && isSearchBox(e)) return call(snippetPage, 'HandleArrowDownFromSearch');
+            if (e.key === 'ArrowDown') return call(snippetPage, 'HandleArrowKey', 1);
+            if (e.key === 'ArrowUp' && !isSearchBox(e)) return call(snippetPage, 'HandleArrowKey', -1);
+            if (e.key === 'Enter') return call(snippetPage, 'HandleEnterKey');
+            if (isTyping(e)) return;
+            if (e.key === 'Delete') return call(snippetPage, 'HandleDeleteKey');
+            if (ctrl && e.code === 'KeyZ') return call(snippetPage, 'HandleCtrlZKey');
+            if (ctrl && e.code === 'KeyC') return call(snippetPage, 'HandleCtrlCKey');
+        }
+    });
+
+    return {
+        MainLayout: {
+            setPageInstance: (ref) => { layout = ref; },
+            clearPageInstance: () => { layout = null; },
+            setPaletteInstance: (ref) => { palette = ref; },
+            clearPaletteInstance: () => { palette = null; },
+            scrollIntoView: (selector) => document.querySelector(selector)?.scrollIntoView({ block: 'nearest' }),
+            toggleHelp: () => layout?.invokeMethodAsync('HandleHelpKey'),
+        },
+        SnippetPage: {
+            setPageInstance: (ref) => { snippetPage = ref; },
+            clearPageInstance: () => { snippetPage = null; },
+            scrollToIndex: (index) => document.querySelectorAll('.snippet-row')[index]?.scrollIntoView({ block: 'nearest' }),
+        },
+        App: {
+            minimizeWindow: () => tellHost('minimize'),
+        },
+        WebViewInterop: {
+            startDrag: () => tellHost('startDrag'),
+        },
+    };
+})();
