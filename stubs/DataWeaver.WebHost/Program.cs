@@ -3,6 +3,7 @@
 // browser by Blazor Server. Start: dotnet run --project stubs/DataWeaver.WebHost (http://localhost:5100).
 using System.Text.Json;
 using DataWeaver.Services;
+using Microsoft.AspNetCore.Components.Web;
 using Microsoft.AspNetCore.StaticFiles;
 
 var builder = WebApplication.CreateBuilder(args);

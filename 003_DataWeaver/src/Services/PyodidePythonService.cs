@@ -48,6 +48,12 @@ public class PyodidePythonService : IPythonService, IDisposable
     /// </summary>
     public void SetJSRuntime(IJSRuntime jsRuntime)
     {
+        // A new page (a reloaded or reopened window) has a runtime and a bridge of its own to set up.
+        if (!ReferenceEquals(_jsRuntime, jsRuntime))
+        {
+            _initialized = false;
+            _dotNetRef = null;
+        }
         _jsRuntime = jsRuntime;
     }
 
@@ -65,7 +71,7 @@ public class PyodidePythonService : IPythonService, IDisposable
     }
 
     /// <summary>
-    /// Runs at most once per instance: _initialized is set only after every bridge step succeeds,
+    /// Runs at most once per page runtime: _initialized is set only after every bridge step succeeds,
     /// so a failure leaves it false and the next call retries the whole sequence.
     /// </summary>
     private async Task InitPyodideAsync()
