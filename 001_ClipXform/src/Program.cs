@@ -40,6 +40,7 @@ namespace ClipXform
             .AddSingleton<IPreviewService, PreviewService>()
             .AddSingleton<AIService>()
             .AddSingleton<IAIService>(sp => sp.GetRequiredService<AIService>())
+            .AddSingleton<RecommendationService>()
             .AddScoped<INavigationService, NavigationService>()
             .AddScoped<IContextMenuService, ContextMenuService>()
             .AddScoped<ISmartSnippetProcessor, SmartSnippetProcessor>();

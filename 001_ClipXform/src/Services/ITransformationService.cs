@@ -1,7 +1,7 @@
 namespace ClipXform.Services;
 
 /// <summary>
-/// The built-in transformations.
+/// The built-in transformations and the custom AI commands.
 /// </summary>
 public interface ITransformationService
 {

@@ -1,8 +1,10 @@
+using ClipXform.Services.AI;
+
 namespace ClipXform.Services;
 
 /// <summary>
 /// One instance of every transformation class under ClipXform.Transformations, created with the
-/// services their constructors ask for.
+/// services their constructors ask for, followed by the user's custom AI commands as stored now.
 /// </summary>
 public class TransformationService(IServiceProvider services) : ITransformationService
 {
@@ -12,5 +14,10 @@ public class TransformationService(IServiceProvider services) : ITransformationS
         .Select(t => (ITransformation)ActivatorUtilities.CreateInstance(services, t))
         .ToList();
 
-    public IReadOnlyList<ITransformation> GetAvailableTransformations() => _transformations;
+    public IReadOnlyList<ITransformation> GetAvailableTransformations() =>
+    [
+        .. _transformations,
+        .. services.GetRequiredService<IAppSettingsService>().Settings.CustomAICommands
+            .Select(command => new CustomAICommandTransformation(services.GetRequiredService<AIService>(), command)),
+    ];
 }

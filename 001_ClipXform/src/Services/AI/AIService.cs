@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using GeminiDotnet;
 using GeminiDotnet.ContentGeneration;
 using GeminiDotnet.ContentGeneration.FunctionCalling;
@@ -6,13 +7,14 @@ namespace ClipXform.Services.AI;
 
 /// <summary>
 /// Sends prompts to the Gemini API through GeminiClient. The endpoint and key come from the
-/// configuration's Gemini:Endpoint and Gemini:ApiKey.
+/// configuration's Gemini:Endpoint and Gemini:ApiKey; a key or model set on the settings page
+/// takes their place.
 /// </summary>
 public class AIService : IAIService
 {
     private readonly GeminiClient _client;
 
-    public AIService(IConfiguration configuration) : this(CreateClient(configuration))
+    public AIService(IConfiguration configuration, IAppSettingsService settingsService) : this(CreateClient(configuration, settingsService))
     {
     }
 
@@ -21,9 +23,9 @@ public class AIService : IAIService
         _client = client;
     }
 
-    private static GeminiClient CreateClient(IConfiguration configuration)
+    private static GeminiClient CreateClient(IConfiguration configuration, IAppSettingsService settingsService)
     {
-        var http = new HttpClient { BaseAddress = new Uri(configuration["Gemini:Endpoint"] ?? "https://generativelanguage.googleapis.com/") };
+        var http = new HttpClient(new SettingsHandler(settingsService)) { BaseAddress = new Uri(configuration["Gemini:Endpoint"] ?? "https://generativelanguage.googleapis.com/") };
         http.DefaultRequestHeaders.Add("x-goog-api-key", configuration["Gemini:ApiKey"] ?? "");
         return new GeminiClient(http);
     }
@@ -32,6 +34,28 @@ public class AIService : IAIService
 
     public Task<string> SearchWebAsync(string query) =>
         GenerateAsync(new GenerateContentRequest([UserText(query)]) { Tools = [new Tool { GoogleSearch = new GoogleSearch() }] });
+
+    /// <summary>
+    /// Puts the settings' key into the request's header and their model into its path
+    /// (GeminiClient names a fixed model in the path).
+    /// </summary>
+    private sealed class SettingsHandler(IAppSettingsService settingsService) : DelegatingHandler(new HttpClientHandler())
+    {
+        protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
+        {
+            var settings = settingsService.Settings;
+            if (!string.IsNullOrWhiteSpace(settings.GeminiApiKey))
+            {
+                request.Headers.Remove("x-goog-api-key");
+                request.Headers.Add("x-goog-api-key", settings.GeminiApiKey.Trim());
+            }
+            if (!string.IsNullOrWhiteSpace(settings.GeminiModel) && request.RequestUri != null)
+            {
+                request.RequestUri = new Uri(Regex.Replace(request.RequestUri.AbsoluteUri, "/models/[^/:]+:", $"/models/{settings.GeminiModel.Trim()}:"));
+            }
+            return base.SendAsync(request, cancellationToken);
+        }
+    }
 
     private static Content UserText(string text) => new() { Role = "user", Parts = [new Part { Text = text }] };
 

@@ -4,6 +4,8 @@ window.ClipXform = (() => {
     let layout = null;
     let palette = null;
     let snippetPage = null;
+    let historyPage = null;
+    let transformPage = null;
 
     // Messages to the desktop window (a WebView2 host) when there is one; a browser has none.
     const tellHost = (type) => window.chrome?.webview?.postMessage({ type });
@@ -30,15 +32,25 @@ window.ClipXform = (() => {
         if (dialogOpen()) return;
         if (layout && e.key === '?' && !isTyping(e)) return call(layout, 'HandleHelpKey');
 
-        if (snippetPage) {
-            if (e.key === 'ArrowDown' && isSearchBox(e)) return call(snippetPage, 'HandleArrowDownFromSearch');
-            if (e.key === 'ArrowDown') return call(snippetPage, 'HandleArrowKey', 1);
-            if (e.key === 'ArrowUp' && !isSearchBox(e)) return call(snippetPage, 'HandleArrowKey', -1);
-            if (e.key === 'Enter') return call(snippetPage, 'HandleEnterKey');
+        // The snippet and history pages share their keys; P pins a history entry.
+        const listPage = snippetPage || historyPage;
+        if (listPage) {
+            if (e.key === 'ArrowDown' && isSearchBox(e)) return call(listPage, 'HandleArrowDownFromSearch');
+            if (e.key === 'ArrowDown') return call(listPage, 'HandleArrowKey', 1);
+            if (e.key === 'ArrowUp' && !isSearchBox(e)) return call(listPage, 'HandleArrowKey', -1);
+            if (e.key === 'Enter') return call(listPage, 'HandleEnterKey');
             if (isTyping(e)) return;
-            if (e.key === 'Delete') return call(snippetPage, 'HandleDeleteKey');
-            if (ctrl && e.code === 'KeyZ') return call(snippetPage, 'HandleCtrlZKey');
-            if (ctrl && e.code === 'KeyC') return call(snippetPage, 'HandleCtrlCKey');
+            if (e.key === 'Delete') return call(listPage, 'HandleDeleteKey');
+            if (ctrl && e.code === 'KeyZ') return call(listPage, 'HandleCtrlZKey');
+            if (ctrl && e.code === 'KeyC') return call(listPage, 'HandleCtrlCKey');
+            if (historyPage && !ctrl && e.code === 'KeyP') return call(historyPage, 'HandlePinKey');
+        }
+        if (transformPage && !isTyping(e) && !ctrl && !e.altKey) {
+            if (e.key === 'ArrowDown') return call(transformPage, 'HandleArrowKey', 1);
+            if (e.key === 'ArrowUp') return call(transformPage, 'HandleArrowKey', -1);
+            if (e.key === 'Enter') return call(transformPage, 'HandleEnterKey');
+            if (e.key >= '1' && e.key <= '9') return call(transformPage, 'HandleNumberKey', Number(e.key));
+            if (e.code === 'KeyP') return call(transformPage, 'HandlePinKey');
         }
     });
 
@@ -55,6 +67,17 @@ window.ClipXform = (() => {
             setPageInstance: (ref) => { snippetPage = ref; },
             clearPageInstance: () => { snippetPage = null; },
             scrollToIndex: (index) => document.querySelectorAll('.snippet-row')[index]?.scrollIntoView({ block: 'nearest' }),
+        },
+        HistoryPage: {
+            setPageInstance: (ref) => { historyPage = ref; },
+            clearPageInstance: () => { historyPage = null; },
+            scrollToIndex: (index) => document.querySelectorAll('.history-row')[index]?.scrollIntoView({ block: 'nearest' }),
+        },
+        // The recommended actions come before the list, in the page's order of the selection.
+        TransformPage: {
+            setPageInstance: (ref) => { transformPage = ref; },
+            clearPageInstance: () => { transformPage = null; },
+            scrollToIndex: (index) => document.querySelectorAll('.recommended-action-button, .transform-action-button')[index]?.scrollIntoView({ block: 'nearest' }),
         },
         App: {
             minimizeWindow: () => tellHost('minimize'),
