@@ -262,11 +262,36 @@ public sealed class AiBackgroundRunner
     private async Task RunWorkerLoopAsync(SessionState st)
     {
         // There is one worker for each session, and it reads the queue in order, so requests in a
-        // session never run at the same time. The worker passes CancellationToken.None, which
-        // means only the token that the tools receive can stop a run.
+        // session never run at the same time. Each run gets its own token, which
+        // CancelCurrentRequest cancels; a cancelled or failed run marks its Out cell and the worker
+        // goes on with the next request.
         await foreach (var req in st.Queue.Reader.ReadAllAsync())
         {
-            await RunSingleRequestAsync(st, req, CancellationToken.None);
+            using var cts = new CancellationTokenSource();
+            st.CurrentCts = cts;
+            st.ActiveResultCellId = req.ResultCellId;
+            st.IsRunning = true;
+            RaiseUpdated(st.SessionId);
+            try
+            {
+                await RunSingleRequestAsync(st, req, cts.Token);
+            }
+            catch (Exception ex)
+            {
+                lock (st.Lock)
+                {
+                    var outCell = st.Cells.FirstOrDefault(c => c.Id == req.ResultCellId);
+                    if (outCell != null) outCell.Content = cts.IsCancellationRequested ? "已中断" : "发生错误: " + ex.Message;
+                }
+            }
+            finally
+            {
+                st.CurrentCts = null;
+                st.ActiveResultCellId = null;
+                st.IsRunning = false;
+                await st.SaveToDiskAsync();
+                RaiseUpdated(st.SessionId);
+            }
         }
     }
 
