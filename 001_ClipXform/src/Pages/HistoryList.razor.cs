@@ -57,7 +57,7 @@ public class HistoryList : ComponentBase, IAsyncDisposable
                 b2.AddComponentParameter(18, "RowClass", (Func<HistoryItem, string>)GetRowClassForItem);
                 b2.AddComponentParameter(19, "OnRowClick", EventCallback.Factory.Create<FluentDataGridRow<HistoryItem>>(this, OnRowClick));
                 b2.AddComponentParameter(20, "GenerateHeader", (GenerateHeaderOption?)GenerateHeaderOption.Sticky);
-                b2.AddComponentParameter(21, "GridTemplateColumns", "40px 90px 160px 1fr 1fr");
+                b2.AddComponentParameter(21, "GridTemplateColumns", "50px 110px 160px 1fr 1fr");
                 b2.AddAttribute(22, "ChildContent", (RenderFragment)(b3 =>
                 {
                     // ピン

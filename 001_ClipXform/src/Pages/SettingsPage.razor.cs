@@ -108,7 +108,7 @@ public class SettingsPage : ComponentBase
             {
                 b2.OpenElement(41, "div");
                 b2.SetKey(command.Id);
-                b2.AddAttribute(42, "style", "display: flex; align-items: center; gap: 8px; padding: 4px 8px; border: 1px solid var(--neutral-stroke-rest); border-radius: 4px;");
+                b2.AddAttribute(42, "style", "width: 100%; box-sizing: border-box; display: flex; align-items: center; gap: 8px; padding: 4px 8px; border: 1px solid var(--neutral-stroke-rest); border-radius: 4px;");
                 b2.OpenElement(43, "div");
                 b2.AddAttribute(44, "style", "flex-grow: 1; overflow: hidden;");
                 b2.OpenElement(45, "div");

@@ -103,7 +103,7 @@ namespace ClipXform.Transformations
                     }
                 });
 
-                t.SetApartmentState(ApartmentState.STA);
+                t.TrySetApartmentState(ApartmentState.STA); // false where there is no COM (off Windows)
                 t.Start();
 
                 try 

@@ -35,7 +35,8 @@ window.ClipXform = (() => {
         // The snippet and history pages share their keys; P pins a history entry.
         const listPage = snippetPage || historyPage;
         if (listPage) {
-            if (e.key === 'ArrowDown' && isSearchBox(e)) return call(listPage, 'HandleArrowDownFromSearch');
+            // ↓ in the search box moves the focus to the list, so the list's keys apply next.
+            if (e.key === 'ArrowDown' && isSearchBox(e)) { e.composedPath()[0].blur?.(); return call(listPage, 'HandleArrowDownFromSearch'); }
             if (e.key === 'ArrowDown') return call(listPage, 'HandleArrowKey', 1);
             if (e.key === 'ArrowUp' && !isSearchBox(e)) return call(listPage, 'HandleArrowKey', -1);
             if (e.key === 'Enter') return call(listPage, 'HandleEnterKey');
