@@ -328,6 +328,9 @@ public class SnippetList() : ComponentBase, IAsyncDisposable
     
     private void OnGroupChanged(ChangeEventArgs e)
     {
+        // Taken from the event, as FilterSnippets does, since the change event comes before
+        // ValueChanged.
+        selectedGroup = e.Value?.ToString() ?? "All";
         StateHasChanged();
         FilterSnippetsInternal();
     }

@@ -331,7 +331,7 @@ namespace ClipXform.Shared
             {
                 // Delay to ensure DOM/JS readiness
                 // We use Try/Catch in JS to avoid errors if element checks fail
-                await JSRuntime.InvokeVoidAsync("eval", "setTimeout(() => { try { document.querySelector('.command-palette .fluent-text-field').focus(); } catch (e) { console.error(e); } }, 50)");
+                await JSRuntime.InvokeVoidAsync("eval", "setTimeout(() => { try { document.querySelector('.command-palette fluent-text-field').focus(); } catch (e) { console.error(e); } }, 50)");
             }
         }
 

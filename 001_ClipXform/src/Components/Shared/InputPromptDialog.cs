@@ -65,6 +65,8 @@ namespace ClipXform.Components.Shared
                     // passes it in again as Value.
                     stack.AddComponentParameter(20, "ValueChanged", EventCallback.Factory.Create<string>(this, value => _inputValue = value));
                     stack.AddComponentParameter(21, "ValueExpression", (Expression<Func<string>>)(() => _inputValue));
+                    // Updates on each keystroke, so Enter confirms the text typed so far.
+                    stack.AddComponentParameter(22, "Immediate", true);
                     stack.CloseComponent();
                 }));
                 body.CloseComponent();
