@@ -70,15 +70,14 @@ public class HistoryService : IHistoryService
 
     public bool UndoDelete()
     {
-        var restored = false;
+        if (!CanUndo) return false;
         Change(() =>
         {
-            if (!_deleted.TryPop(out var item)) return;
+            var item = _deleted.Pop();
             var index = _items.FindIndex(i => i.Timestamp < item.Timestamp);
             _items.Insert(index < 0 ? _items.Count : index, item);
-            restored = true;
         });
-        return restored;
+        return true;
     }
 
     private void Change(Action change)

@@ -66,14 +66,13 @@ public class SnippetService : ISnippetService
 
     public bool UndoDelete()
     {
-        var restored = false;
+        if (!CanUndo) return false;
         Change(() =>
         {
-            if (!_deleted.TryPop(out var deleted)) return;
+            var deleted = _deleted.Pop();
             _snippets.Insert(Math.Min(deleted.Index, _snippets.Count), deleted.Item);
-            restored = true;
         });
-        return restored;
+        return true;
     }
 
     private void Change(Action change)
