@@ -96,12 +96,10 @@ public class WebHostTests
     [Fact]
     public async Task Stop_cancels_the_running_reply_and_the_next_message_runs()
     {
-        using var gate = new ManualResetEventSlim();
-        using var server = new LocalServer((path, body) =>
-        {
-            if (!path.Contains("title-generation")) gate.Wait(TimeSpan.FromSeconds(30));
-            return (200, "data: {\"id\":\"c\",\"object\":\"chat.completion.chunk\",\"created\":0,\"model\":\"m\",\"choices\":[{\"index\":0,\"delta\":{\"role\":\"assistant\",\"content\":\"Hi.\"},\"finish_reason\":\"stop\"}]}\n\ndata: [DONE]\n\n");
-        });
+        // The first reply goes to a listener that never answers; the next one to a model that answers at once.
+        var silent = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+        silent.Start();
+        using var server = new LocalServer((_, _) => (200, "data: {\"id\":\"c\",\"object\":\"chat.completion.chunk\",\"created\":0,\"model\":\"m\",\"choices\":[{\"index\":0,\"delta\":{\"role\":\"assistant\",\"content\":\"Hi.\"},\"finish_reason\":\"stop\"}]}\n\ndata: [DONE]\n\n"));
         var services = new ServiceCollection()
             .AddSingleton<IConfiguration>(new ConfigurationBuilder().Build())
             .AddSingleton<IStorageService, FileSystemStorageService>()
@@ -114,22 +112,22 @@ public class WebHostTests
         var runner = services.GetRequiredService<AiBackgroundRunner>();
         var shared = Path.Combine(Path.GetTempPath(), "dw-stop-" + Guid.NewGuid().ToString("N"));
         var id = await runner.CreateNewSessionAsync(shared);
-        AiRunRequest Ask(string text) => new(id, shared, Path.Combine(shared, "ai-temp"), []) { RawText = text, BackendProxyUrl = server.Url, AuthToken = "gk_test" };
+        AiRunRequest Ask(string text, string url) => new(id, shared, Path.Combine(shared, "ai-temp"), []) { RawText = text, BackendProxyUrl = url, AuthToken = "gk_test" };
         async Task Until(Func<SessionSnapshot, bool> done)
         {
             for (var i = 0; i < 300 && !done(runner.GetSnapshot(id)); i++) await Task.Delay(100);
         }
 
-        await runner.EnqueueUserMessageAsync(Ask("first"));
+        await runner.EnqueueUserMessageAsync(Ask("first", $"http://localhost:{((IPEndPoint)silent.LocalEndpoint).Port}"));
         await Until(s => s.IsRunning && s.Cells.Last().Content == "思考中...");
         Assert.Equal(runner.GetSnapshot(id).Cells.Last().Id, runner.GetSnapshot(id).ActiveResultCellId);
         runner.CancelCurrentRequest(id);
         await Until(s => !s.IsRunning);
         Assert.Equal("已中断", runner.GetSnapshot(id).Cells.Last().Content);
 
-        gate.Set();
-        await runner.EnqueueUserMessageAsync(Ask("second"));
+        await runner.EnqueueUserMessageAsync(Ask("second", server.Url));
         await Until(s => !s.IsRunning && s.Cells.Last().Content == "完成");
         Assert.Contains(runner.GetSnapshot(id).Cells.Last().Outputs, o => o.Html.Contains("Hi."));
+        silent.Stop();
     }
 }
