@@ -67,6 +67,9 @@ static class StandInModel
         var stamp = DateTime.Now.ToString("yyyyMMdd_HHmmss");
         if (Has(text, "quicker"))
         {
+            // An action asked for: one step that shows the message as a notification.
+            if (Has(text, "action", "动作") && Offered("OutputQuickerAction"))
+                return NewCall("OutputQuickerAction", new { json = """{"varList":[{"name":"text","type":"Text","value":""" + Py(text) + """}],"subList":[{"call":"sys:notify","input":{"msg":{"VarKey":"text"}}}]}""" });
             var fn = Regex.Match(text, @"\b\w+:\w+\b");
             if (fn.Success && Offered("GetQuickerFuncDic")) return NewCall("GetQuickerFuncDic", new { name = fn.Value });
             if (Offered("GetQuickerDic")) return NewCall("GetQuickerDic", new { });

@@ -284,6 +284,13 @@ public class AppRunnerModal : ComponentBase
             builder.AddMarkupContent(123, "<i class=\"bi bi-play-fill me-1\"></i>");
             builder.AddContent(124, I18n.T("runner.run"));
             builder.CloseElement();
+            builder.OpenElement(125, "button");
+            builder.AddAttribute(126, "class", "btn btn-outline-secondary");
+            builder.AddAttribute(127, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, ViewCode));
+            builder.AddAttribute(128, "disabled", _isRunning);
+            builder.AddMarkupContent(129, "<i class=\"bi bi-file-code me-1\"></i>");
+            builder.AddContent(130, I18n.T("runner.pythonCode"));
+            builder.CloseElement();
         }
         builder.CloseElement();
 

@@ -9,13 +9,14 @@ namespace DataWeaver.Services;
 public class FileSystemStorageService : IStorageService
 {
     /// <summary>
-    /// Only paths starting with "/" that are not already fully qualified (on Windows) are rewritten;
-    /// any other path, relative or absolute, is returned unchanged. Example: "/data/a.csv" becomes
+    /// Only paths starting with "/" that are not already fully qualified (on Windows) or whose first
+    /// folder is no folder of this machine's root (elsewhere) are rewritten; any other path, relative
+    /// or absolute, is returned unchanged. Example: "/data/a.csv" becomes
     /// "&lt;BaseDirectory&gt;\data\a.csv", joined with the platform separator.
     /// </summary>
     private string NPath(string path)
     {
-        if (path.StartsWith("/") && !Path.IsPathFullyQualified(path))
+        if (path.StartsWith("/") && (!Path.IsPathFullyQualified(path) || !Directory.Exists("/" + path.TrimStart('/').Split('/')[0])))
         {
             // 将/映射到程序根目录
             path = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/').TrimEnd('\\') + Path.DirectorySeparatorChar + path.TrimStart('/').Replace('/', Path.DirectorySeparatorChar);
