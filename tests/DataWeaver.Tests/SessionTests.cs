@@ -48,7 +48,8 @@ public class SessionTests
         });
 
         var deadline = DateTime.UtcNow.AddSeconds(60);
-        while ((runner.GetSnapshot(id).Cells.Last().Content != "完成" || runner.IsTitleGenerating(id)) && DateTime.UtcNow < deadline)
+        while ((runner.GetSnapshot(id).Cells.Last().Content != "完成" || runner.GetSnapshot(id).IsRunning || runner.IsTitleGenerating(id))
+               && DateTime.UtcNow < deadline)
             await Task.Delay(100);
         var outCell = runner.GetSnapshot(id).Cells.Last();
         Assert.Equal("完成", outCell.Content);
