@@ -261,6 +261,10 @@
         }
     };
 
+    // A file dropped outside the drop zone would make the browser open it in place of the page.
+    window.addEventListener('dragover', e => e.preventDefault());
+    window.addEventListener('drop', e => e.preventDefault());
+
     // ---- Shortcuts: Ctrl+Shift+D shows/hides the Python code of steps; Esc stops the reply ----
     let debugRef = null;
     window.setupDebugShortcut = dotNetRef => { debugRef = dotNetRef; };
