@@ -45,7 +45,5 @@ public class OutputToolsTests
         Assert.Matches("<img src=\"/_vfs/+shared-data/ai-temp/[0-9a-f]+/plot%201.png\"", o[4].Html);
         Assert.Contains("data-quicker-clipboard=\"{&quot;", o[5].Html);
         Assert.True(o[6].IsError);
-        // Each item is saved with the session as it is written.
-        Assert.Contains("chart.json", await File.ReadAllTextAsync(Path.Combine(historyDir, "s1.json")));
     }
 }

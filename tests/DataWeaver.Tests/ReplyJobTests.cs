@@ -52,18 +52,19 @@ public class ReplyJobTests
             .AddSingleton<LocalAppService>();
         var cut = ctx.Render<DataWeaver.Pages.Index>();
         cut.WaitForAssertion(() => Assert.Contains("Show sales", cut.Find(".user-bubble").TextContent), TimeSpan.FromSeconds(10));
+        // The page has finished its first-render setup (the host is told it is ready last).
+        for (var i = 0; i < 200 && !await cut.InvokeAsync(() => ctx.JSInterop.Invocations.Any(c => c.Identifier == "notifyHostBlazorReady")); i++) await Task.Delay(50);
 
-        cut.Find(".ai-bubble .toolbar-actions button").Click();
+        await cut.Find(".ai-bubble .toolbar-actions button").ClickAsync(new());
         cut.WaitForAssertion(() => Assert.Contains(exportDir, cut.Find(".ai-bubble").TextContent), TimeSpan.FromSeconds(10));
         var html = await File.ReadAllTextAsync(Assert.Single(Directory.GetFiles(exportDir, "report_*.html")));
         Assert.Contains("<p>Paris leads</p>", html);
         Assert.Contains("JSON.parse(\"{\\u0022series\\u0022", html);
         Assert.DoesNotContain("Traceback", html);
 
-        cut.Find(".user-bubble .bubble-toolbar button").Click();
-        cut.Find(".delete-confirm-dialog .btn-confirm-delete").Click();
-        cut.WaitForAssertion(() => Assert.Empty(cut.FindAll(".user-bubble")), TimeSpan.FromSeconds(10));
-        Assert.Empty(cut.FindAll(".delete-confirm-dialog"));
+        await cut.Find(".user-bubble .bubble-toolbar button").ClickAsync(new());
+        await cut.Find(".delete-confirm-dialog .btn-confirm-delete").ClickAsync(new());
+        cut.WaitForAssertion(() => Assert.Empty(cut.FindAll(".user-bubble, .delete-confirm-dialog")), TimeSpan.FromSeconds(10));
         Assert.DoesNotContain("Show sales", await File.ReadAllTextAsync(Path.Combine(historyDir, id + ".json")));
     }
 }

@@ -11,7 +11,7 @@ namespace DataWeaver.Tests;
 /// </summary>
 public sealed class LocalServer : IDisposable
 {
-    private readonly HttpListener _listener = new();
+    private HttpListener _listener = new();
     public string Url { get; }
 
     public LocalServer(Func<string, string, (int Status, string Body)> handler)
@@ -26,7 +26,8 @@ public sealed class LocalServer : IDisposable
                 Url = $"http://localhost:{port}";
                 break;
             }
-            catch (HttpListenerException) { }
+            // A listener that failed to start is closed; the next port gets a new one.
+            catch (HttpListenerException) { _listener = new HttpListener(); }
         }
         _ = Task.Run(async () =>
         {
