@@ -39,7 +39,7 @@ public class PageTests : BunitContext
         page.WaitForElement("fluent-button.transform-action-button");
         page.FindAll("fluent-button.transform-action-button").Single(b => b.TextContent.Contains("Base64 エンコード")).Click();
 
-        Assert.Equal("aGVsbG8gd29ybGQ=", _clipboard.Content.TextData);
+        page.WaitForAssertion(() => Assert.Equal("aGVsbG8gd29ybGQ=", _clipboard.Content.TextData));
         var entry = Services.GetRequiredService<IHistoryService>().GetHistory()[0];
         Assert.Equal(("Base64 エンコード", "hello world"), (entry.TransformationName, entry.OriginalClipboardData.TextData));
 
