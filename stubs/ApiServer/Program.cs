@@ -192,7 +192,7 @@ app.MapPost("/{**path}", async (HttpContext ctx) =>
     var kind = model.Contains("title-generation") ? "title" : model.Contains("package-app") ? "package-app" : "chat";
     using var body = await JsonDocument.ParseAsync(ctx.Request.Body);
     var (messages, tools) = GeminiFormat.Read(body.RootElement);
-    var reply = StandInModel.Answer(kind, messages, tools);
+    var reply = StandInModel.Answer(kind, messages, tools, GeminiFormat.WantsImage(body.RootElement));
     if (match.Groups["method"].Value == "generateContent") return Results.Json(GeminiFormat.Response(reply, model, messages, true), Wire.Json);
     await GeminiFormat.StreamAsync(ctx.Response, reply, model, messages);
     return Results.Empty;

@@ -1,7 +1,11 @@
 // Stand-in for the language model behind the AI routes. Not a model: each answer is computed from the
 // request. With tools offered and the user's message last, it asks for one tool call built from that
 // message; after a tool result it may hand the file that result wrote to the matching output tool, else
-// it answers quoting the result; with no tools it answers text taken from the prompt.
+// it answers quoting the result; with no tools it answers text taken from the prompt, or for an image
+// in the request its type, size and PNG width/height; asked for an image, it draws a PNG from the prompt.
+using System.Buffers.Binary;
+using System.IO.Compression;
+using System.Text;
 using System.Text.Json;
 using System.Text.RegularExpressions;
 
@@ -11,7 +15,7 @@ static class StandInModel
 {
     const string Mark = "[stand-in answer] ";
 
-    public static Reply Answer(string kind, List<Msg> messages, List<string> tools)
+    public static Reply Answer(string kind, List<Msg> messages, List<string> tools, bool wantsImage = false)
     {
         if (kind == "package-app") return new Reply(PackageScript(messages), null);
         if (kind == "title") return new Reply(Title(messages), null);
@@ -21,7 +25,57 @@ static class StandInModel
         if (tools.Count > 0 && last.Role == "user" && FirstCall(last.Text, Context(messages), tools) is { } call)
             return new Reply(null, call);
         if (last.Role == "tool") return AfterTool(messages, last, tools);
-        return new Reply(Mark + Between(last.Text), null);
+        var text = last.Image is { } image
+            ? $"{Mark}{image.MimeType}, {image.Data.Length} bytes{(PngSize(image.Data) is { } size ? $", {size.Width}x{size.Height} px" : "")}: {last.Text}"
+            : Mark + Between(last.Text);
+        return new Reply(text, null, wantsImage ? new Media("image/png", Picture(last.Text, last.Image?.Data)) : null);
+    }
+
+    // Width and height from a PNG's IHDR chunk.
+    static (int Width, int Height)? PngSize(byte[] d) =>
+        d.Length >= 24 && d.AsSpan(1, 3).SequenceEqual("PNG"u8)
+            ? (BinaryPrimitives.ReadInt32BigEndian(d.AsSpan(16)), BinaryPrimitives.ReadInt32BigEndian(d.AsSpan(20)))
+            : null;
+
+    // An RGB PNG the size of the request's image (at most 256 px a side; 64x64 without one), in
+    // bands of 8 rows coloured by the prompt's UTF-8 bytes.
+    static byte[] Picture(string prompt, byte[]? image)
+    {
+        var (w, h) = image != null && PngSize(image) is { } s ? (Math.Clamp(s.Width, 1, 256), Math.Clamp(s.Height, 1, 256)) : (64, 64);
+        var colours = Encoding.UTF8.GetBytes(prompt.Length > 0 ? prompt : "?");
+        var rows = new byte[h * (1 + w * 3)];
+        for (var y = 0; y < h; y++)
+            for (var i = 0; i < w * 3; i++)
+                rows[y * (1 + w * 3) + 1 + i] = colours[(y / 8 * 3 + i % 3) % colours.Length];
+        using var png = new MemoryStream();
+        png.Write([137, 80, 78, 71, 13, 10, 26, 10]);
+        void Chunk(string type, byte[] data)
+        {
+            byte[] body = [.. Encoding.ASCII.GetBytes(type), .. data];
+            var crc = 0xFFFFFFFFu;
+            foreach (var b in body)
+            {
+                crc ^= b;
+                for (var k = 0; k < 8; k++) crc = (crc >> 1) ^ (0xEDB88320u & (0u - (crc & 1)));
+            }
+            var number = new byte[4];
+            BinaryPrimitives.WriteInt32BigEndian(number, data.Length);
+            png.Write(number);
+            png.Write(body);
+            BinaryPrimitives.WriteUInt32BigEndian(number, ~crc);
+            png.Write(number);
+        }
+        var header = new byte[13];
+        BinaryPrimitives.WriteInt32BigEndian(header, w);
+        BinaryPrimitives.WriteInt32BigEndian(header.AsSpan(4), h);
+        header[8] = 8; // bit depth; colour type 2 (RGB) follows
+        header[9] = 2;
+        Chunk("IHDR", header);
+        using var deflated = new MemoryStream();
+        using (var zlib = new ZLibStream(deflated, CompressionLevel.Optimal)) zlib.Write(rows);
+        Chunk("IDAT", deflated.ToArray());
+        Chunk("IEND", []);
+        return png.ToArray();
     }
 
     static Call NewCall(string name, object args) =>

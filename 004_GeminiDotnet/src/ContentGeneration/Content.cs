@@ -20,7 +20,7 @@ public sealed record Content
 }
 
 /// <summary>
-/// One piece of a <see cref="Content"/>: text, a function call or a function response.
+/// One piece of a <see cref="Content"/>: text, inline data, a function call or a function response.
 /// </summary>
 public sealed record Part
 {
@@ -37,7 +37,22 @@ public sealed record Part
 
     public string? Text { get; init; }
 
+    public Blob? InlineData { get; init; }
+
     public FunctionCall? FunctionCall { get; init; }
 
     public FunctionResponse? FunctionResponse { get; init; }
+}
+
+/// <summary>
+/// Media bytes sent inline in a <see cref="Part"/>, e.g. a PNG image; the JSON carries them in base64.
+/// </summary>
+public sealed record Blob
+{
+    /// <summary>
+    /// The IANA media type of the data, e.g. <c>image/png</c>.
+    /// </summary>
+    public string? MimeType { get; init; }
+
+    public ReadOnlyMemory<byte> Data { get; init; }
 }

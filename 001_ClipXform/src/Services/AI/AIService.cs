@@ -35,6 +35,18 @@ public class AIService : IAIService
     public Task<string> SearchWebAsync(string query) =>
         GenerateAsync(new GenerateContentRequest([UserText(query)]) { Tools = [new Tool { GoogleSearch = new GoogleSearch() }] });
 
+    public async Task<(string Text, byte[]? Image)> GenerateAsync(string prompt, byte[]? png, bool imageAnswer)
+    {
+        var content = UserText(prompt);
+        if (png != null) content = content with { Parts = [.. content.Parts, new Part { InlineData = new Blob { MimeType = "image/png", Data = png } }] };
+        var response = await _client.GenerateContent(new GenerateContentRequest([content],
+            imageAnswer ? new GenerationConfig(ResponseModalities: ["TEXT", "IMAGE"]) : null));
+        var answer = response.Candidates.FirstOrDefault()?.Content?.Parts.Where(p => !p.IsThought).ToList() ?? [];
+        var image = answer.FirstOrDefault(p => p.InlineData?.MimeType?.StartsWith("image/") == true)?.InlineData?.Data.ToArray();
+        var text = string.Concat(answer.Select(p => p.Text));
+        return image == null && string.IsNullOrEmpty(text) ? throw new InvalidOperationException("AIから応答がありませんでした。") : (text, image);
+    }
+
     /// <summary>
     /// Puts the settings' key into the request's header and their model into its path
     /// (GeminiClient names a fixed model in the path).

@@ -4,13 +4,18 @@ namespace ClipXform.Services.AI;
 
 /// <summary>
 /// Runs a user's CustomAICommand: the input goes into the prompt template at {0}, or is appended
-/// when the template has none.
+/// when the template has none. An "Image" InputType takes the clipboard's image, an "Image"
+/// OutputType asks for an image back.
 /// </summary>
 public class CustomAICommandTransformation(AIService aiService, CustomAICommand command) : AIMagicTransformation(aiService)
 {
     public override string Name => command.Name;
 
     public override string Description => command.Description;
+
+    public override ClipboardDataType ExpectedInputType => command.InputType == "Image" ? ClipboardDataType.Image : ClipboardDataType.Text;
+
+    public override ClipboardDataType OutputType => command.OutputType == "Image" ? ClipboardDataType.Image : ClipboardDataType.Text;
 
     /// <summary>One icon per name CustomCommandDialog offers; Bot for any other.</summary>
     public override Icon? Icon => command.IconName switch
