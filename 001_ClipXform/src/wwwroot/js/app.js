@@ -19,7 +19,7 @@ window.ClipXform = (() => {
         const ctrl = e.ctrlKey || e.metaKey;
         const call = (target, method, ...args) => { e.preventDefault(); target.invokeMethodAsync(method, ...args); };
 
-        if (palette) {
+        if (palette && !dialogOpen()) {
             if (e.key === 'ArrowDown') return call(palette, 'NavigateSelection', 1);
             if (e.key === 'ArrowUp') return call(palette, 'NavigateSelection', -1);
             if (e.key === 'Enter') return call(palette, 'ConfirmSelection');
