@@ -69,6 +69,7 @@ public class HistoryList : ComponentBase, IAsyncDisposable
                         {
                             b4.OpenComponent<FluentIcon<Icons.Regular.Size16.Pin>>(26);
                             b4.AddComponentParameter(27, "Value", new Icons.Regular.Size16.Pin());
+                            b4.AddComponentParameter(28, "Color", (Microsoft.FluentUI.AspNetCore.Components.Color?)Microsoft.FluentUI.AspNetCore.Components.Color.Neutral);
                             b4.CloseComponent();
                         }
                     }));
