@@ -287,7 +287,6 @@ public sealed class AiBackgroundRunner
             finally
             {
                 st.CurrentCts = null;
-                st.ActiveResultCellId = null;
                 st.IsRunning = false;
                 await st.SaveToDiskAsync();
                 RaiseUpdated(st.SessionId);
