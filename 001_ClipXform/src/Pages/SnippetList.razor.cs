@@ -625,7 +625,7 @@ public class SnippetList() : ComponentBase, IAsyncDisposable
             if (item.Content.DataType == ClipboardDataType.Text)
             {
                 // SmartSnippetProcessor を介して展開 (Web検索実行を含む)
-                string finalText = await SmartSnippetProcessor.ProcessAsync(item.Content.TextData ?? "");
+                if (await SmartSnippetProcessor.ProcessAsync(item.Content.TextData ?? "") is not { } finalText) return;
                 
                 // The expanded text goes to the clipboard before any paste key is sent, so the
                 // paste inserts the processed text, not the raw template.
