@@ -23,6 +23,7 @@ public class SettingsPage : ComponentBase
     private static readonly List<LicenseItem> Licenses =
     [
         License("Microsoft.FluentUI.AspNetCore.Components", "MIT", "© Microsoft Corporation. All rights reserved.", "https://github.com/microsoft/fluentui-blazor"),
+        License("Microsoft.FluentUI.AspNetCore.Components.Icons", "MIT", "© Microsoft Corporation. All rights reserved.", "https://github.com/microsoft/fluentui-blazor"),
         License("HtmlAgilityPack", "MIT", "Copyright © ZZZ Projects Inc.", "http://html-agility-pack.net/"),
         License("Markdig", "BSD-2-Clause", "Alexandre Mutel", "https://xoofx.github.io/markdig"),
         License("ZXing.Net", "Apache-2.0", "Michael Jahn", "https://github.com/micjahn/ZXing.Net/"),
