@@ -29,6 +29,7 @@ public class JobTests
         await palette.InvokeAsync(palette.Instance.ConfirmSelection);
 
         Assert.Equal("hello_world_example", clipboard.GetClipboardContent()!.TextData);
+        Assert.Equal("snake_case に変換", context.Services.GetRequiredService<IHistoryService>().GetHistory()[0].TransformationName);
         Assert.Empty(palette.FindAll(".command-palette"));
     }
 

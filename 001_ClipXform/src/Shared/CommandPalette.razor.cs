@@ -217,6 +217,7 @@ namespace ClipXform.Shared
                 if (result.Success && result.Value != null)
                 {
                     var transformedData = result.Value;
+                    HistoryService.AddHistory(new HistoryItem(clipboardData, transformation, transformedData));
                     // Update clipboard based on data type
                     switch (transformedData.DataType)
                     {
