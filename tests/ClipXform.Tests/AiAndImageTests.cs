@@ -1,3 +1,5 @@
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -11,7 +13,7 @@ using Microsoft.FluentUI.AspNetCore.Components;
 namespace ClipXform.Tests;
 
 /// <summary>
-/// Custom AI commands through AIService and GeminiClient, the recommendation rules, and the QR
+/// Custom AI commands (text, and image in and out) through AIService and GeminiClient, the recommendation rules, and the QR
 /// transformations, with the services as the program joins them.
 /// </summary>
 public class AiAndImageTests
@@ -23,10 +25,13 @@ public class AiAndImageTests
         .AddClipXformServices()
         .BuildServiceProvider();
 
-    [Fact]
-    public async Task CustomCommandRunsThroughGeminiWithTheSettingsKeyAndModel()
+    /// <summary>
+    /// A local endpoint on a free port that answers one request with the reply, and hands back that
+    /// request with its JSON body.
+    /// </summary>
+    private static (HttpListener Listener, string Uri, Task<(HttpListenerRequest Request, JsonNode Body)> Request) AnswerOnce(string reply)
     {
-        using var listener = new HttpListener();
+        var listener = new HttpListener();
         var port = new TcpListener(IPAddress.Loopback, 0);
         port.Start();
         var uri = $"http://localhost:{((IPEndPoint)port.LocalEndpoint).Port}/";
@@ -37,11 +42,18 @@ public class AiAndImageTests
         {
             var context = await listener.GetContextAsync();
             var body = JsonNode.Parse(await new StreamReader(context.Request.InputStream).ReadToEndAsync())!;
-            var reply = """{"candidates":[{"content":{"role":"model","parts":[{"text":"OSAKA STYLE"}]}}]}""";
             await context.Response.OutputStream.WriteAsync(Encoding.UTF8.GetBytes(reply));
             context.Response.Close();
-            return (context.Request.Url!.AbsolutePath, context.Request.Headers["x-goog-api-key"], (string?)body["contents"]![0]!["parts"]![0]!["text"]);
+            return (context.Request, body);
         });
+        return (listener, uri, request);
+    }
+
+    [Fact]
+    public async Task CustomCommandRunsThroughGeminiWithTheSettingsKeyAndModel()
+    {
+        var (listener, uri, request) = AnswerOnce("""{"candidates":[{"content":{"role":"model","parts":[{"text":"OSAKA STYLE"}]}}]}""");
+        using var server = listener;
 
         using var services = Services(uri);
         var settings = services.GetRequiredService<IAppSettingsService>().Settings;
@@ -53,7 +65,33 @@ public class AiAndImageTests
         var result = await command.ExecuteAsync(new ClipboardData("こんにちは"));
 
         Assert.Equal("OSAKA STYLE", result.Value?.TextData);
-        Assert.Equal(("/v1beta/models/my-model:generateContent", "user-key", "関西弁にして: こんにちは"), await request);
+        var (sent, body) = await request;
+        Assert.Equal(("/v1beta/models/my-model:generateContent", "user-key", "関西弁にして: こんにちは"),
+            (sent.Url!.AbsolutePath, sent.Headers["x-goog-api-key"], (string?)body["contents"]![0]!["parts"]![0]!["text"]));
+    }
+
+    [Fact]
+    public async Task ImageCommandSendsTheImageAsInlinePngAndReturnsTheAnswersImage()
+    {
+        using var answer = new MemoryStream();
+        new Bitmap(3, 2).Save(answer, ImageFormat.Png);
+        var (listener, uri, request) = AnswerOnce($$$"""{"candidates":[{"content":{"role":"model","parts":[{"text":"inverted"},{"inlineData":{"mimeType":"image/png","data":"{{{Convert.ToBase64String(answer.ToArray())}}}"}}]}}]}""");
+        using var server = listener;
+
+        using var services = Services(uri);
+        services.GetRequiredService<IAppSettingsService>().Settings.CustomAICommands =
+            [new CustomAICommand { Id = "1", Name = "色反転", PromptTemplate = "色を反転して", InputType = "Image", OutputType = "Image" }];
+        var input = new ClipboardData(new Bitmap(5, 4));
+        var command = services.GetRequiredService<ITransformationService>().GetAvailableTransformations().Where(t => t.CanExecute(input)).Single(t => t.Name == "色反転");
+
+        var result = await command.ExecuteAsync(input);
+
+        var (_, body) = await request;
+        var sent = body["contents"]![0]!["parts"]![1]!["inlineData"]!;
+        Assert.Equal("image/png", (string?)sent["mimeType"]);
+        Assert.Equal(new Size(5, 4), new Bitmap(new MemoryStream(Convert.FromBase64String((string)sent["data"]!))).Size);
+        Assert.Contains("IMAGE", body["generationConfig"]!["responseModalities"]!.AsArray().Select(m => (string?)m));
+        Assert.Equal(new Size(3, 2), result.Value?.ImageData?.Size);
     }
 
     public static TheoryData<ClipboardData, string[]> Kinds => new()
