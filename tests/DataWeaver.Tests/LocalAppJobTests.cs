@@ -35,14 +35,8 @@ public class LocalAppJobTests
     {
         using var server = new LocalServer(Model);
         var python = TestPython.Place();
-        var services = new ServiceCollection()
-            .AddSingleton<IConfiguration>(new ConfigurationBuilder().Build())
-            .AddSingleton<IStorageService, FileSystemStorageService>()
+        var services = new ServiceCollection().AddRunner()
             .AddSingleton<IPythonService>(python)
-            .AddSingleton<IJavaScriptExecutionService, WebViewJavaScriptService>()
-            .AddSingleton(new AccountService(new ConfigurationBuilder().Build()))
-            .AddSingleton<I18nService>()
-            .AddSingleton<AiBackgroundRunner>()
             .AddSingleton<LocalAppService>()
             .BuildServiceProvider();
         var runner = services.GetRequiredService<AiBackgroundRunner>();

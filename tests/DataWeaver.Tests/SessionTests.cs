@@ -29,14 +29,8 @@ public class SessionTests
     public async Task Session_chat_runs_python_then_is_titled_renamed_exported_and_deleted()
     {
         using var server = new LocalServer(Model);
-        var services = new ServiceCollection()
-            .AddSingleton<IConfiguration>(new ConfigurationBuilder().Build())
-            .AddSingleton<IStorageService, FileSystemStorageService>()
+        var services = new ServiceCollection().AddRunner()
             .AddSingleton<IPythonService>(TestPython.Place())
-            .AddSingleton<IJavaScriptExecutionService, WebViewJavaScriptService>()
-            .AddSingleton(new AccountService(new ConfigurationBuilder().Build()))
-            .AddSingleton<I18nService>()
-            .AddSingleton<AiBackgroundRunner>()
             .BuildServiceProvider();
         var runner = services.GetRequiredService<AiBackgroundRunner>();
         var shared = Path.Combine(Path.GetTempPath(), "dw-session-" + Guid.NewGuid().ToString("N"));

@@ -2,6 +2,8 @@ using System.Net;
 using System.Text;
 
 using DataWeaver.Services;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace DataWeaver.Tests;
 
@@ -64,4 +66,18 @@ public static class TestPython
         File.WriteAllText(DataWeaver.Services.AppPaths.GetEmbeddedPythonDownloadMarkerPath(dir), "test");
         return new EmbedPythonService();
     }
+}
+
+public static class TestServices
+{
+    /// <summary>
+    /// The services AiBackgroundRunner takes, as the hosts register them; the caller adds the Python engine.
+    /// </summary>
+    public static IServiceCollection AddRunner(this IServiceCollection services) => services
+        .AddSingleton<IConfiguration>(new ConfigurationBuilder().Build())
+        .AddSingleton<IStorageService, FileSystemStorageService>()
+        .AddSingleton<IJavaScriptExecutionService, WebViewJavaScriptService>()
+        .AddSingleton(new AccountService(new ConfigurationBuilder().Build()))
+        .AddSingleton<I18nService>()
+        .AddSingleton<AiBackgroundRunner>();
 }

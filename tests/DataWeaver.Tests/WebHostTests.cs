@@ -100,14 +100,8 @@ public class WebHostTests
         var silent = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
         silent.Start();
         using var server = new LocalServer((_, _) => (200, "data: {\"id\":\"c\",\"object\":\"chat.completion.chunk\",\"created\":0,\"model\":\"m\",\"choices\":[{\"index\":0,\"delta\":{\"role\":\"assistant\",\"content\":\"Hi.\"},\"finish_reason\":\"stop\"}]}\n\ndata: [DONE]\n\n"));
-        var services = new ServiceCollection()
-            .AddSingleton<IConfiguration>(new ConfigurationBuilder().Build())
-            .AddSingleton<IStorageService, FileSystemStorageService>()
+        var services = new ServiceCollection().AddRunner()
             .AddSingleton<IPythonService, PyodidePythonService>()
-            .AddSingleton<IJavaScriptExecutionService, WebViewJavaScriptService>()
-            .AddSingleton(new AccountService(new ConfigurationBuilder().Build()))
-            .AddSingleton<I18nService>()
-            .AddSingleton<AiBackgroundRunner>()
             .BuildServiceProvider();
         var runner = services.GetRequiredService<AiBackgroundRunner>();
         var shared = Path.Combine(Path.GetTempPath(), "dw-stop-" + Guid.NewGuid().ToString("N"));
