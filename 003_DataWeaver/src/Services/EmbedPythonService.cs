@@ -51,7 +51,7 @@ public class EmbedPythonService : IPythonService
         var dir = string.IsNullOrWhiteSpace(pythonDirectory) ? AppPaths.GetEmbeddedPythonDir() : pythonDirectory;
         return Task.FromResult(Directory.Exists(dir)
             && File.Exists(AppPaths.GetEmbeddedPythonExecutablePath(dir))
-            && File.Exists(Path.Combine(dir, ".download-complete")));
+            && File.Exists(AppPaths.GetEmbeddedPythonDownloadMarkerPath(dir)));
     }
 
     /// <summary>
