@@ -283,12 +283,12 @@ public sealed class AiBackgroundRunner
                     var outCell = st.Cells.FirstOrDefault(c => c.Id == req.ResultCellId);
                     if (outCell != null) outCell.Content = cts.IsCancellationRequested ? "已中断" : "发生错误: " + ex.Message;
                 }
+                await st.SaveToDiskAsync();
             }
             finally
             {
                 st.CurrentCts = null;
                 st.IsRunning = false;
-                await st.SaveToDiskAsync();
                 RaiseUpdated(st.SessionId);
             }
         }
