@@ -1,7 +1,7 @@
-using System.Text.Json;
 using DataWeaver.Services;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using static DataWeaver.Tests.ModelReply;
 
 namespace DataWeaver.Tests;
 
@@ -17,17 +17,13 @@ public class LocalAppJobTests
         print(n)
         """;
 
-    private static string Completion(string text)
-        => "{\"id\":\"c\",\"object\":\"chat.completion\",\"created\":0,\"model\":\"m\",\"choices\":[{\"index\":0,\"message\":{\"role\":\"assistant\",\"content\":"
-           + JsonSerializer.Serialize(text) + "},\"finish_reason\":\"stop\"}]}";
-
     /// <summary>The packaging route writes the script only when the request carries the conversation.</summary>
     private static (int, string) Model(string path, string body)
     {
         if (path.Contains("title-generation")) return (200, Completion("Lines"));
         if (path.Contains("package-app"))
             return (200, Completion(body.Contains("Count the lines of data.csv") && body.Contains("It has 3 lines.") ? "Here it is:\n```python\n" + Script + "\n```" : "no history"));
-        return (200, "data: {\"id\":\"c\",\"object\":\"chat.completion.chunk\",\"created\":0,\"model\":\"m\",\"choices\":[{\"index\":0,\"delta\":{\"role\":\"assistant\",\"content\":\"It has 3 lines.\"},\"finish_reason\":\"stop\"}]}\n\ndata: [DONE]\n\n");
+        return (200, Chunk("{\"role\":\"assistant\",\"content\":\"It has 3 lines.\"}", "stop") + "data: [DONE]\n\n");
     }
 
     [Fact]

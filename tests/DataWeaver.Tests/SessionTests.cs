@@ -1,15 +1,12 @@
 using DataWeaver.Services;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using static DataWeaver.Tests.ModelReply;
 
 namespace DataWeaver.Tests;
 
 public class SessionTests
 {
-    private static string Chunk(string delta, string? finish = null)
-        => "data: {\"id\":\"c1\",\"object\":\"chat.completion.chunk\",\"created\":0,\"model\":\"m\",\"choices\":[{\"index\":0,\"delta\":"
-           + delta + ",\"finish_reason\":" + (finish == null ? "null" : $"\"{finish}\"") + "}]}\n\n";
-
     /// <summary>
     /// The stand-in model: the title route gets a title; a chat without a tool result asks for
     /// RunPython; one with a tool result answers with text.
@@ -17,7 +14,7 @@ public class SessionTests
     private static (int, string) Model(string path, string body)
     {
         if (path.Contains("title-generation"))
-            return (200, "{\"id\":\"t\",\"object\":\"chat.completion\",\"created\":0,\"model\":\"m\",\"choices\":[{\"index\":0,\"message\":{\"role\":\"assistant\",\"content\":\"“Sum analysis”\"},\"finish_reason\":\"stop\"}]}");
+            return (200, Completion("“Sum analysis”"));
         if (!body.Contains("\"role\":\"tool\""))
             return (200, Chunk("{\"role\":\"assistant\",\"tool_calls\":[{\"index\":0,\"id\":\"call_1\",\"type\":\"function\",\"function\":{\"name\":\"RunPython\",\"arguments\":\"{\\\"code\\\":\\\"print(40+2)\\\",\\\"purpose\\\":\\\"add\\\"}\"}}]}")
                          + Chunk("{}", "tool_calls") + "data: [DONE]\n\n");

@@ -51,6 +51,18 @@ public sealed class LocalServer : IDisposable
     public void Dispose() => _listener.Close();
 }
 
+/// <summary>The stand-in model's OpenAI-style replies: a stream chunk and a whole completion.</summary>
+public static class ModelReply
+{
+    public static string Chunk(string delta, string? finish = null)
+        => "data: {\"id\":\"c1\",\"object\":\"chat.completion.chunk\",\"created\":0,\"model\":\"m\",\"choices\":[{\"index\":0,\"delta\":"
+           + delta + ",\"finish_reason\":" + (finish == null ? "null" : $"\"{finish}\"") + "}]}\n\n";
+
+    public static string Completion(string text)
+        => "{\"id\":\"c\",\"object\":\"chat.completion\",\"created\":0,\"model\":\"m\",\"choices\":[{\"index\":0,\"message\":{\"role\":\"assistant\",\"content\":"
+           + System.Text.Json.JsonSerializer.Serialize(text) + "},\"finish_reason\":\"stop\"}]}";
+}
+
 public static class TestPython
 {
     /// <summary>Puts this machine's python3 where EmbedPythonService looks for its engine.</summary>

@@ -99,7 +99,7 @@ public class WebHostTests
         // The first reply goes to a listener that never answers; the next one to a model that answers at once.
         var silent = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
         silent.Start();
-        using var server = new LocalServer((_, _) => (200, "data: {\"id\":\"c\",\"object\":\"chat.completion.chunk\",\"created\":0,\"model\":\"m\",\"choices\":[{\"index\":0,\"delta\":{\"role\":\"assistant\",\"content\":\"Hi.\"},\"finish_reason\":\"stop\"}]}\n\ndata: [DONE]\n\n"));
+        using var server = new LocalServer((_, _) => (200, ModelReply.Chunk("{\"role\":\"assistant\",\"content\":\"Hi.\"}", "stop") + "data: [DONE]\n\n"));
         var services = new ServiceCollection().AddRunner()
             .AddSingleton<IPythonService, PyodidePythonService>()
             .BuildServiceProvider();
