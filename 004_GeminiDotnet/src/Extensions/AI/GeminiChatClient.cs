@@ -64,7 +64,7 @@ public sealed class GeminiChatClient : IChatClient
 			CreateRequest(messages, options), JsonContext.Default.GenerateContentRequest,
 			ResponseJsonContext.Default.GenerateContentResponse, cancellationToken);
 
-		await foreach (var item in items.WithCancellation(cancellationToken))
+		await foreach (var item in items)
 		{
 			var response = item.Data;
 			var candidate = response.Candidates.FirstOrDefault();
