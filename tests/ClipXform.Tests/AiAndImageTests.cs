@@ -6,9 +6,7 @@ using System.Text;
 using System.Text.Json.Nodes;
 using ClipXform.Services;
 using ClipXform.Transformations;
-using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
-using Microsoft.FluentUI.AspNetCore.Components;
 
 namespace ClipXform.Tests;
 
@@ -18,13 +16,6 @@ namespace ClipXform.Tests;
 /// </summary>
 public class AiAndImageTests
 {
-    private static ServiceProvider Services(string endpoint = "http://localhost:9/") => new ServiceCollection()
-        .AddSingleton<IConfiguration>(new ConfigurationBuilder()
-            .AddInMemoryCollection(new Dictionary<string, string?> { ["Gemini:Endpoint"] = endpoint, ["Gemini:ApiKey"] = "config-key" }).Build())
-        .AddFluentUIComponents()
-        .AddClipXformServices()
-        .BuildServiceProvider();
-
     /// <summary>
     /// A local endpoint on a free port that answers one request with the reply, and hands back that
     /// request with its JSON body.
@@ -55,7 +46,7 @@ public class AiAndImageTests
         var (listener, uri, request) = AnswerOnce("""{"candidates":[{"content":{"role":"model","parts":[{"text":"OSAKA STYLE"}]}}]}""");
         using var server = listener;
 
-        using var services = Services(uri);
+        using var services = TestData.Services(uri);
         var settings = services.GetRequiredService<IAppSettingsService>().Settings;
         settings.GeminiApiKey = "user-key";
         settings.GeminiModel = "my-model";
@@ -78,7 +69,7 @@ public class AiAndImageTests
         var (listener, uri, request) = AnswerOnce($$$"""{"candidates":[{"content":{"role":"model","parts":[{"text":"inverted"},{"inlineData":{"mimeType":"image/png","data":"{{{Convert.ToBase64String(answer.ToArray())}}}"}}]}}]}""");
         using var server = listener;
 
-        using var services = Services(uri);
+        using var services = TestData.Services(uri);
         services.GetRequiredService<IAppSettingsService>().Settings.CustomAICommands =
             [new CustomAICommand { Id = "1", Name = "色反転", PromptTemplate = "色を反転して", InputType = "Image", OutputType = "Image" }];
         var input = new ClipboardData(new Bitmap(5, 4));
@@ -109,7 +100,7 @@ public class AiAndImageTests
     [MemberData(nameof(Kinds))]
     public void RecommendationsFollowTheKindOfContent(ClipboardData content, string[] expected)
     {
-        using var services = Services();
+        using var services = TestData.Services();
         var candidates = services.GetRequiredService<ITransformationService>().GetAvailableTransformations().Where(t => t.CanExecute(content));
 
         var names = services.GetRequiredService<RecommendationService>().GetRecommendations(content, candidates).Select(r => r.Transformation.Name);

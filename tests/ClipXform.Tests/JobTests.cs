@@ -2,9 +2,7 @@ using System.Drawing;
 using Bunit;
 using ClipXform.Services;
 using ClipXform.Shared;
-using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
-using Microsoft.FluentUI.AspNetCore.Components;
 using Color = System.Drawing.Color;
 
 namespace ClipXform.Tests;
@@ -18,7 +16,7 @@ public class JobTests
     {
         await using var context = new BunitContext();
         context.JSInterop.Mode = JSRuntimeMode.Loose;
-        context.Services.AddSingleton<IConfiguration>(new ConfigurationBuilder().Build()).AddFluentUIComponents().AddClipXformServices();
+        context.Services.AddProgramServices();
         var clipboard = context.Services.GetRequiredService<IClipboardService>();
         clipboard.SetText("hello world example");
 

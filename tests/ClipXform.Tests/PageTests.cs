@@ -3,10 +3,7 @@ using Bunit;
 using ClipXform.Pages;
 using ClipXform.Services;
 using Microsoft.AspNetCore.Components.Web;
-using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
-using Microsoft.Extensions.DependencyInjection.Extensions;
-using Microsoft.FluentUI.AspNetCore.Components;
 
 namespace ClipXform.Tests;
 
@@ -22,13 +19,7 @@ public class PageTests : BunitContext
     public PageTests()
     {
         JSInterop.Mode = JSRuntimeMode.Loose;
-        Services.AddSingleton<IConfiguration>(new ConfigurationBuilder()
-            .AddInMemoryCollection(new Dictionary<string, string?> { ["Gemini:Endpoint"] = "http://localhost:9/" }).Build());
-        Services.AddFluentUIComponents();
-        // As in Program: no FluentMenuProvider, so menus render in place.
-        Services.RemoveAll<IMenuService>();
-        Services.AddClipXformServices();
-        Services.AddSingleton<IClipboardService>(_clipboard);
+        Services.AddProgramServices().AddSingleton<IClipboardService>(_clipboard);
     }
 
     [Fact]
