@@ -278,14 +278,17 @@
     });
 
     // ---- Downloads ----
-    function saveBlob(blob, fileName) {
-        const url = URL.createObjectURL(blob);
+    function clickDownload(href, fileName) {
         const a = document.createElement('a');
-        a.href = url;
-        a.download = fileName || 'download';
+        a.href = href;
+        a.download = fileName;
         document.body.appendChild(a);
         a.click();
         a.remove();
+    }
+    function saveBlob(blob, fileName) {
+        const url = URL.createObjectURL(blob);
+        clickDownload(url, fileName || 'download');
         setTimeout(() => URL.revokeObjectURL(url), 10000);
     }
     window.fileDownload = {
@@ -305,12 +308,7 @@
             e.preventDefault();
             e.stopPropagation();
             const path = dl.dataset.downloadPath.replace(/\\/g, '/').split('/').map(encodeURIComponent).join('/');
-            const a = document.createElement('a');
-            a.href = '_vfs/' + path.replace(/^\/+/, '');
-            a.download = dl.dataset.downloadName || '';
-            document.body.appendChild(a);
-            a.click();
-            a.remove();
+            clickDownload('_vfs/' + path.replace(/^\/+/, ''), dl.dataset.downloadName || '');
             return;
         }
         const qk = e.target.closest?.('button[data-quicker-clipboard]');
