@@ -68,8 +68,7 @@ public class GeminiClient(HttpClient httpClient)
 	}
 
 	/// <summary>
-	/// The HTTP status is never checked here; a non-success reply only fails if its body cannot be
-	/// read as TResponse.
+	/// A non-success reply, or one whose body cannot be read as TResponse, throws a GeminiException.
 	/// </summary>
 	private async Task<TResponse> InvokeWithStatusCheck<TRequest, TResponse>(string uri, TRequest request,
 		JsonTypeInfo<TRequest> requestTypeInfo, JsonTypeInfo<TResponse> responseTypeInfo)

@@ -20,9 +20,9 @@ internal static class HttpClientExtensions
 			return default;
 		}
 
+		await EnsureSuccessAsync(response, uri, cancellationToken);
 		try
 		{
-			// Error bodies that happen to match the response shape deserialize without complaint.
 			var geminiApiResponse = await response.Content.ReadFromJsonAsync(responseTypeInfo, cancellationToken);
 			return geminiApiResponse;
 		}
@@ -52,6 +52,7 @@ internal static class HttpClientExtensions
 		await Task.Yield();
 
 		using var response = await httpClient.PostAsJsonAsync(uri, value, requestTypeInfo, cancellationToken);
+		await EnsureSuccessAsync(response, uri, cancellationToken);
 
 		await using var stream = await response.Content.ReadAsStreamAsync(cancellationToken);
 
@@ -64,6 +65,32 @@ internal static class HttpClientExtensions
 		// Only the first array element is kept; any further elements in one event are dropped, and
 		// an empty array throws.
 		await foreach (var item in items) yield return new SseItem<TResp>(item.Data[0], item.EventType);
+	}
+
+	/// <summary>
+	/// A reply whose status is not a success becomes a GeminiException with the message of the API's
+	/// error body (<see cref="ErrorResponse"/>), or the status when the body is not one.
+	/// </summary>
+	private static async Task EnsureSuccessAsync(HttpResponseMessage response, string uri, CancellationToken cancellationToken)
+	{
+		try
+		{
+			response.EnsureSuccessStatusCode();
+		}
+		catch (HttpRequestException e)
+		{
+			var content = await response.Content.ReadAsStringAsync(cancellationToken);
+			string? message;
+			try
+			{
+				message = JsonSerializer.Deserialize(content, JsonContext.Default.ErrorResponse)?.Error.Message;
+			}
+			catch (JsonException)
+			{
+				message = null;
+			}
+			throw new GeminiException(message ?? e.Message, e, uri, content, response.StatusCode);
+		}
 	}
 }
 

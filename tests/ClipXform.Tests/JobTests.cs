@@ -29,6 +29,13 @@ public class JobTests
         Assert.Equal("hello_world_example", clipboard.GetClipboardContent()!.TextData);
         Assert.Equal("snake_case に変換", context.Services.GetRequiredService<IHistoryService>().GetHistory()[0].TransformationName);
         Assert.Empty(palette.FindAll(".command-palette"));
+
+        clipboard.SetText("# Title");
+        await palette.InvokeAsync(context.Services.GetRequiredService<INavigationService>().RequestCommandPaletteAsync);
+        palette.Find("fluent-text-field").Input("HTMLに変換");
+        await palette.InvokeAsync(palette.Instance.ConfirmSelection);
+        var html = clipboard.GetClipboardContent()!;
+        Assert.Equal((ClipboardDataType.Html, "<h1 id=\"title\">Title</h1>\n"), (html.DataType, html.HtmlData));
     }
 
     [Fact]

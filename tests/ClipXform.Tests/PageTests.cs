@@ -34,8 +34,17 @@ public class PageTests : BunitContext
         var entry = Services.GetRequiredService<IHistoryService>().GetHistory()[0];
         Assert.Equal(("Base64 エンコード", "hello world"), (entry.TransformationName, entry.OriginalClipboardData.TextData));
 
+        _clipboard.Content = new ClipboardData("# Title");
+        var markdown = Render<ClipXform.Pages.Index>();
+        markdown.WaitForElement("fluent-button.transform-action-button");
+        markdown.FindAll("fluent-button.transform-action-button").Single(b => b.TextContent.Contains("HTMLに変換")).Click();
+        markdown.WaitForAssertion(() => Assert.Equal("<h1 id=\"title\">Title</h1>\n", _clipboard.Content.HtmlData));
+
         _clipboard.Content = new ClipboardData("something else");
         var history = Render<HistoryList>();
+        await history.InvokeAsync(history.Instance.HandleEnterKey);
+        Assert.Equal("<h1 id=\"title\">Title</h1>\n", _clipboard.Content.HtmlData);
+        await history.InvokeAsync(() => history.Instance.HandleArrowKey(1));
         await history.InvokeAsync(history.Instance.HandleEnterKey);
         Assert.Equal("aGVsbG8gd29ybGQ=", _clipboard.Content.TextData);
     }
@@ -65,6 +74,8 @@ public class PageTests : BunitContext
         public Task<ClipboardData?> GetClipboardContentAsync() => Task.FromResult<ClipboardData?>(Content);
 
         public void SetText(string text) => Content = new ClipboardData(text);
+
+        public void SetHtml(string html) => Content = new ClipboardData(ClipboardDataType.Html, html: html);
 
         public void SetImage(Image image) => Content = new ClipboardData(new Bitmap(image));
 

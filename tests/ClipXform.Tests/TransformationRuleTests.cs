@@ -10,14 +10,14 @@ public class TransformationRuleTests
         await transformation.ExecuteAsync(new ClipboardData(text));
 
     [Theory]
-    [InlineData(typeof(ToSnakeCaseTransformation), "xml_http_request_id2")]
-    [InlineData(typeof(ToCamelCaseTransformation), "xmlHttpRequestId2")]
-    [InlineData(typeof(ToPascalCaseTransformation), "XmlHttpRequestId2")]
-    [InlineData(typeof(ToKebabCaseTransformation), "xml-http-request-id2")]
-    [InlineData(typeof(ToUpperCaseTransformation), "XML_HTTP_REQUEST_ID2")]
+    [InlineData(typeof(ToSnakeCaseTransformation), "xml_http_request_id2_ユーザー_名前")]
+    [InlineData(typeof(ToCamelCaseTransformation), "xmlHttpRequestId2ユーザー名前")]
+    [InlineData(typeof(ToPascalCaseTransformation), "XmlHttpRequestId2ユーザー名前")]
+    [InlineData(typeof(ToKebabCaseTransformation), "xml-http-request-id2-ユーザー-名前")]
+    [InlineData(typeof(ToUpperCaseTransformation), "XML_HTTP_REQUEST_ID2_ユーザー_名前")]
     public async Task Case_conversions_split_words_at_separators_and_case_changes(Type type, string expected)
     {
-        var result = await Run((ITransformation)Activator.CreateInstance(type)!, "XMLHttp request-id2");
+        var result = await Run((ITransformation)Activator.CreateInstance(type)!, "XMLHttp request-id2 ユーザー 名前");
         Assert.Equal(expected, result.Value!.TextData);
     }
 
@@ -64,6 +64,8 @@ public class TransformationRuleTests
     [InlineData("FF0000", "HEX: #FF0000\nRGB: rgb(255, 0, 0)\nHSL: hsl(0, 100%, 50%)")]
     [InlineData("rgb(0, 128, 0)", "HEX: #008000\nRGB: rgb(0, 128, 0)\nHSL: hsl(120, 100%, 25%)")]
     [InlineData("rgb(300, 0, 0)", null)]
+    [InlineData("hsl(210, 50%, 40%)", "HEX: #336699\nRGB: rgb(51, 102, 153)\nHSL: hsl(210, 50%, 40%)")]
+    [InlineData("hsl(0, 101%, 50%)", null)]
     public async Task Colour_codes_convert_to_all_three_forms(string text, string? expected)
     {
         var result = await Run(new ColorCodeTransformation(), text);

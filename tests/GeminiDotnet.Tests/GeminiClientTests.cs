@@ -77,15 +77,25 @@ public class GeminiClientTests
     }
 
     [Fact]
-    public async Task A_body_that_is_not_the_response_type_becomes_a_GeminiException_with_status_and_content()
+    public async Task A_failed_status_or_a_body_that_is_not_the_response_type_becomes_a_GeminiException_with_status_and_content()
     {
-        using var server = new StubServer("upstream unavailable", "text/plain", HttpStatusCode.ServiceUnavailable);
+        using var server = new StubServer(
+            ("upstream unavailable", "text/plain", HttpStatusCode.ServiceUnavailable),
+            ("""{"error":{"code":401,"message":"API key not valid","status":"UNAUTHENTICATED"}}""", "application/json", HttpStatusCode.Unauthorized),
+            ("not json", "application/json", HttpStatusCode.OK));
+        var client = new GeminiClient(server.Client());
 
-        var e = await Assert.ThrowsAnyAsync<GeminiException>(() =>
-            new GeminiClient(server.Client()).GenerateContent(new GenerateContentRequest([UserText("Hi")])));
+        var e = await Assert.ThrowsAnyAsync<GeminiException>(() => client.GenerateContent(new GenerateContentRequest([UserText("Hi")])));
 
         Assert.Equal(HttpStatusCode.ServiceUnavailable, e.StatusCode);
         Assert.Equal("upstream unavailable", e.Content);
         Assert.Contains(":generateContent", e.Uri);
+        var unauthorized = await Assert.ThrowsAnyAsync<GeminiException>(async () =>
+        {
+            await foreach (var _ in client.StreamGenerateContent(new GenerateContentRequest([UserText("Hi")]))) { }
+        });
+        Assert.Equal((HttpStatusCode.Unauthorized, "API key not valid"), (unauthorized.StatusCode, unauthorized.Message));
+        var unreadable = await Assert.ThrowsAnyAsync<GeminiException>(() => client.GenerateContent(new GenerateContentRequest([UserText("Hi")])));
+        Assert.Equal((HttpStatusCode.OK, "not json"), (unreadable.StatusCode, unreadable.Content));
     }
 }

@@ -36,7 +36,7 @@ public abstract partial class StringCaseTransformationBase : ITransformation
     }
 
     // An upper-case run before a capitalised word is a word of its own (XMLHttp: XML, Http);
-    // digits stay with the letters before them.
-    [GeneratedRegex(@"\p{Lu}+(?=\p{Lu}\p{Ll})|\p{Lu}?\p{Ll}+\p{Nd}*|\p{Lu}+\p{Nd}*|\p{Nd}+|\p{Lo}+")]
+    // digits stay with the letters before them; kana and kanji runs keep their modifier letters (the long-vowel mark ー).
+    [GeneratedRegex(@"\p{Lu}+(?=\p{Lu}\p{Ll})|\p{Lu}?\p{Ll}+\p{Nd}*|\p{Lu}+\p{Nd}*|\p{Nd}+|[\p{Lo}\p{Lm}]+")]
     private static partial Regex WordPattern();
 }

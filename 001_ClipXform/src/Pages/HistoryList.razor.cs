@@ -276,6 +276,9 @@ public class HistoryList : ComponentBase, IAsyncDisposable
                 case ClipboardDataType.Text:
                     ClipboardService.SetText(data.TextData ?? "");
                     break;
+                case ClipboardDataType.Html:
+                    ClipboardService.SetHtml(data.HtmlData ?? "");
+                    break;
                 case ClipboardDataType.Image when data.ImageData != null:
                     ClipboardService.SetImage(data.ImageData);
                     break;

@@ -193,6 +193,9 @@ public class Index : ComponentBase, IAsyncDisposable
                 case ClipboardDataType.Text:
                     ClipboardService.SetText(output.TextData ?? "");
                     break;
+                case ClipboardDataType.Html:
+                    ClipboardService.SetHtml(output.HtmlData ?? "");
+                    break;
                 case ClipboardDataType.Image when output.ImageData != null:
                     ClipboardService.SetImage(output.ImageData);
                     break;

@@ -525,7 +525,7 @@ public class SnippetList() : ComponentBase, IAsyncDisposable
             PreventScroll = true
         };
 
-        var dialog = await DialogService.ShowDialogAsync<SnippetEditDialog>(newItem, parameters);
+        var dialog = await DialogService.ShowDialogAsync(EditDialog(newItem), parameters);
         var result = await dialog.Result;
         
         // Nothing is saved when the dialog is cancelled or returns something other than a
@@ -567,7 +567,7 @@ public class SnippetList() : ComponentBase, IAsyncDisposable
             PreventScroll = true
         };
 
-        var dialog = await DialogService.ShowDialogAsync<SnippetEditDialog>(editItem, parameters);
+        var dialog = await DialogService.ShowDialogAsync(EditDialog(editItem), parameters);
         var result = await dialog.Result;
         
         if (!result.Cancelled && result.Data is SnippetItem editedItem)
@@ -576,6 +576,17 @@ public class SnippetList() : ComponentBase, IAsyncDisposable
             ToastService.ShowSuccess("更新しました。");
         }
     }
+
+    /// <summary>
+    /// The edit dialog for the item, with every group for its group box.
+    /// </summary>
+    private RenderFragment EditDialog(SnippetItem item) => builder =>
+    {
+        builder.OpenComponent<SnippetEditDialog>(0);
+        builder.AddComponentParameter(1, "Content", item);
+        builder.AddComponentParameter(2, "AllGroups", allGroups);
+        builder.CloseComponent();
+    };
 
     /// <summary>
     /// Text takes precedence, then HTML, image, and file paths. Empty TextData falls through to the

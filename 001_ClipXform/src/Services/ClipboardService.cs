@@ -61,6 +61,8 @@ public class ClipboardService : IClipboardService
 
     public void SetText(string text) => Write(null, Encoding.UTF8.GetBytes(text));
 
+    public void SetHtml(string html) => Write("text/html", Encoding.UTF8.GetBytes(html));
+
     public void SetImage(Image image)
     {
         using var stream = new MemoryStream();

@@ -3,7 +3,7 @@ using System.Drawing;
 namespace ClipXform.Services;
 
 /// <summary>
-/// The desktop clipboard: read its content, write text, an image or file paths, send the paste key.
+/// The desktop clipboard: read its content, write text, HTML, an image or file paths, send the paste key.
 /// </summary>
 public interface IClipboardService
 {
@@ -16,6 +16,8 @@ public interface IClipboardService
     Task<ClipboardData?> GetClipboardContentAsync();
 
     void SetText(string text);
+
+    void SetHtml(string html);
 
     void SetImage(Image image);
 

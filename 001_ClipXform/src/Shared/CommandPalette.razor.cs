@@ -226,6 +226,9 @@ namespace ClipXform.Shared
                             // an empty path list skips the write instead.
                             ClipboardService.SetText(transformedData.TextData ?? "");
                             break;
+                        case ClipboardDataType.Html:
+                            ClipboardService.SetHtml(transformedData.HtmlData ?? "");
+                            break;
                         case ClipboardDataType.Image:
                             if (transformedData.ImageData != null)
                             {

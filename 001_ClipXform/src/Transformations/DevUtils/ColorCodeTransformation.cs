@@ -16,8 +16,7 @@ namespace ClipXform.Transformations.DevUtils
 
         public bool CanExecute(ClipboardData input)
         {
-            // HSL input never matches because IsHsl always returns false, so only HEX and rgb()
-            // text qualify.
+            // Only HEX, rgb() and hsl() text qualify.
             if (!input.Formats.HasFlag(ExpectedInputType) || string.IsNullOrWhiteSpace(input.TextData))
                 return false;
             
@@ -53,6 +52,8 @@ namespace ClipXform.Transformations.DevUtils
             // HSL
             else if (IsHsl(text))
             {
+                // Values above 360 / 100% come back as Color.Empty, caught by the check below.
+                color = ParseHsl(text);
             }
 
             if (color == null || color == Color.Empty)
@@ -85,7 +86,7 @@ namespace ClipXform.Transformations.DevUtils
 
         private bool IsHex(string text) => Regex.IsMatch(text, @"^#?([0-9a-fA-F]{3}|[0-9a-fA-F]{6})$");
         private bool IsRgb(string text) => Regex.IsMatch(text, @"^rgb\(\s*\d+\s*,\s*\d+\s*,\s*\d+\s*\)$", RegexOptions.IgnoreCase);
-        private bool IsHsl(string text) => false;
+        private bool IsHsl(string text) => Regex.IsMatch(text, @"^hsl\(\s*\d+\s*,\s*\d+%\s*,\s*\d+%\s*\)$", RegexOptions.IgnoreCase);
 
         private Color ParseRgb(string text)
         {
@@ -103,6 +104,33 @@ namespace ClipXform.Transformations.DevUtils
                 return Color.FromArgb(r, g, b);
             }
             return Color.Empty;
+        }
+
+        private Color ParseHsl(string text)
+        {
+            var matches = Regex.Matches(text, @"\d+");
+            int hue = int.Parse(matches[0].Value);
+            int saturation = int.Parse(matches[1].Value);
+            int lightness = int.Parse(matches[2].Value);
+            if (hue > 360 || saturation > 100 || lightness > 100)
+                return Color.Empty;
+
+            // Chroma c, the second-largest component x and the offset m of the hue's 60° sector.
+            float l = lightness / 100f;
+            float c = (1 - Math.Abs(2 * l - 1)) * saturation / 100f;
+            float x = c * (1 - Math.Abs(hue / 60f % 2 - 1));
+            float m = l - c / 2;
+            var (r, g, b) = (hue % 360 / 60) switch
+            {
+                0 => (c, x, 0f),
+                1 => (x, c, 0f),
+                2 => (0f, c, x),
+                3 => (0f, x, c),
+                4 => (x, 0f, c),
+                _ => (c, 0f, x),
+            };
+            int Channel(float value) => (int)Math.Round((value + m) * 255);
+            return Color.FromArgb(Channel(r), Channel(g), Channel(b));
         }
     }
 }

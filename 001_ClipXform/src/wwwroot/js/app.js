@@ -14,6 +14,8 @@ window.ClipXform = (() => {
         el instanceof HTMLElement && (el.matches('input, textarea, fluent-text-field, fluent-text-area, fluent-combobox') || el.isContentEditable));
     const isSearchBox = (e) => e.composedPath().some(el => el instanceof HTMLElement && el.matches('fluent-text-field'));
     const dialogOpen = () => !!document.querySelector('fluent-dialog:not([hidden])');
+    // A data grid's row is display: contents and has no box of its own, so its first cell is scrolled into view.
+    const scrollRowIntoView = (selector, index) => document.querySelectorAll(selector)[index]?.firstElementChild?.scrollIntoView({ block: 'nearest' });
 
     document.addEventListener('keydown', (e) => {
         const ctrl = e.ctrlKey || e.metaKey;
@@ -67,12 +69,12 @@ window.ClipXform = (() => {
         SnippetPage: {
             setPageInstance: (ref) => { snippetPage = ref; },
             clearPageInstance: () => { snippetPage = null; },
-            scrollToIndex: (index) => document.querySelectorAll('.snippet-row')[index]?.scrollIntoView({ block: 'nearest' }),
+            scrollToIndex: (index) => scrollRowIntoView('.snippet-row', index),
         },
         HistoryPage: {
             setPageInstance: (ref) => { historyPage = ref; },
             clearPageInstance: () => { historyPage = null; },
-            scrollToIndex: (index) => document.querySelectorAll('.history-row')[index]?.scrollIntoView({ block: 'nearest' }),
+            scrollToIndex: (index) => scrollRowIntoView('.history-row', index),
         },
         // The recommended actions come before the list, in the page's order of the selection.
         TransformPage: {
