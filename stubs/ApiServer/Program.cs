@@ -1,5 +1,5 @@
 // Stand-in for the DataWeaver account server (sign-in, usage, system routes under /api) and for the
-// AI providers' APIs (OpenAI-compatible chat completions and Gemini generateContent). State is held in
+// AI providers' APIs (OpenAI-compatible chat completions, Gemini generateContent and batchEmbedContents). State is held in
 // memory; the model's answers are computed by StandInModel from each request.
 using System.Collections.Concurrent;
 using System.Security.Cryptography;
@@ -178,9 +178,9 @@ foreach (var (prefix, kind) in new[] { ("", "chat"), ("/title-generation", "titl
     });
 }
 
-// Gemini-compatible generateContent / streamGenerateContent: /{version}/models/{model...}:{method},
+// Gemini-compatible generateContent / streamGenerateContent / batchEmbedContents: /{version}/models/{model...}:{method},
 // where the model path may carry a route prefix such as title-generation/ or package-app/.
-var geminiPath = new Regex(@"^/(?:.*/)?v\w+/models/(?<model>.+):(?<method>generateContent|streamGenerateContent)$");
+var geminiPath = new Regex(@"^/(?:.*/)?v\w+/models/(?<model>.+):(?<method>generateContent|streamGenerateContent|batchEmbedContents)$");
 app.MapPost("/{**path}", async (HttpContext ctx) =>
 {
     var match = geminiPath.Match(ctx.Request.Path.Value ?? "");
@@ -191,6 +191,7 @@ app.MapPost("/{**path}", async (HttpContext ctx) =>
     var model = match.Groups["model"].Value;
     var kind = model.Contains("title-generation") ? "title" : model.Contains("package-app") ? "package-app" : "chat";
     using var body = await JsonDocument.ParseAsync(ctx.Request.Body);
+    if (match.Groups["method"].Value == "batchEmbedContents") return Results.Json(GeminiFormat.Embeddings(body.RootElement), Wire.Json);
     var (messages, tools) = GeminiFormat.Read(body.RootElement);
     var reply = StandInModel.Answer(kind, messages, tools, GeminiFormat.WantsImage(body.RootElement));
     if (match.Groups["method"].Value == "generateContent") return Results.Json(GeminiFormat.Response(reply, model, messages, true), Wire.Json);
