@@ -188,21 +188,7 @@ public class Index : ComponentBase, IAsyncDisposable
             }
 
             var output = result.Value;
-            switch (output.DataType)
-            {
-                case ClipboardDataType.Text:
-                    ClipboardService.SetText(output.TextData ?? "");
-                    break;
-                case ClipboardDataType.Html:
-                    ClipboardService.SetHtml(output.HtmlData ?? "");
-                    break;
-                case ClipboardDataType.Image when output.ImageData != null:
-                    ClipboardService.SetImage(output.ImageData);
-                    break;
-                case ClipboardDataType.FilePaths when output.FilePathsData is { Count: > 0 }:
-                    ClipboardService.SetFilePaths(output.FilePathsData);
-                    break;
-            }
+            ClipboardService.SetContent(output);
             HistoryService.AddHistory(new HistoryItem(input, transformation, output));
             ShowContent(output);
 

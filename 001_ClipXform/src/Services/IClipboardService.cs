@@ -23,6 +23,29 @@ public interface IClipboardService
 
     void SetFilePaths(IEnumerable<string> filePaths);
 
+    /// <summary>
+    /// Writes the data by its main type. Text with null data is written as an empty string; a null
+    /// image, an empty path list or another type writes nothing.
+    /// </summary>
+    void SetContent(ClipboardData data)
+    {
+        switch (data.DataType)
+        {
+            case ClipboardDataType.Text:
+                SetText(data.TextData ?? "");
+                break;
+            case ClipboardDataType.Html:
+                SetHtml(data.HtmlData ?? "");
+                break;
+            case ClipboardDataType.Image when data.ImageData != null:
+                SetImage(data.ImageData);
+                break;
+            case ClipboardDataType.FilePaths when data.FilePathsData is { Count: > 0 }:
+                SetFilePaths(data.FilePathsData);
+                break;
+        }
+    }
+
     /// <summary>Sends Ctrl+V to the window that has the focus.</summary>
     void SendPasteKey();
 }

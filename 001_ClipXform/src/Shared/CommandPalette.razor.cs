@@ -219,29 +219,7 @@ namespace ClipXform.Shared
                     var transformedData = result.Value;
                     HistoryService.AddHistory(new HistoryItem(clipboardData, transformation, transformedData));
                     // Update clipboard based on data type
-                    switch (transformedData.DataType)
-                    {
-                        case ClipboardDataType.Text:
-                            // Text with null data is written as an empty string. A null image or
-                            // an empty path list skips the write instead.
-                            ClipboardService.SetText(transformedData.TextData ?? "");
-                            break;
-                        case ClipboardDataType.Html:
-                            ClipboardService.SetHtml(transformedData.HtmlData ?? "");
-                            break;
-                        case ClipboardDataType.Image:
-                            if (transformedData.ImageData != null)
-                            {
-                                ClipboardService.SetImage(transformedData.ImageData);
-                            }
-                            break;
-                        case ClipboardDataType.FilePaths:
-                            if (transformedData.FilePathsData != null && transformedData.FilePathsData.Any())
-                            {
-                                ClipboardService.SetFilePaths(transformedData.FilePathsData);
-                            }
-                            break;
-                    }
+                    ClipboardService.SetContent(transformedData);
                 }
                 else
                 {
