@@ -69,12 +69,12 @@ window.ClipXform = (() => {
         SnippetPage: {
             setPageInstance: (ref) => { snippetPage = ref; },
             clearPageInstance: () => { snippetPage = null; },
-            scrollToIndex: (index) => scrollRowIntoView('.snippet-row', index),
+            scrollToIndex: (index) => scrollRowIntoView('tr.snippet-row', index),
         },
         HistoryPage: {
             setPageInstance: (ref) => { historyPage = ref; },
             clearPageInstance: () => { historyPage = null; },
-            scrollToIndex: (index) => scrollRowIntoView('.history-row', index),
+            scrollToIndex: (index) => scrollRowIntoView('tr.history-row', index),
         },
         // The recommended actions come before the list, in the page's order of the selection.
         TransformPage: {
