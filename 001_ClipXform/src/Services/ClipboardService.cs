@@ -97,7 +97,8 @@ public class ClipboardService : IClipboardService
 
     /// <summary>
     /// xclip forks a child that owns the selection and answers other programs until another
-    /// program takes the clipboard; the command itself ends once it has read the input.
+    /// program takes the clipboard; the command itself ends once it has read the input, before the
+    /// child has taken the selection, so the write waits until the clipboard answers with the content.
     /// </summary>
     private void Write(string? target, byte[] content)
     {
@@ -109,6 +110,7 @@ public class ClipboardService : IClipboardService
             {
                 throw new InvalidOperationException("xclip could not take the clipboard.");
             }
+            SpinWait.SpinUntil(() => Read(target ?? "UTF8_STRING") is { } held && held.SequenceEqual(content), 2_000);
         }
         catch (Exception ex)
         {
