@@ -118,7 +118,14 @@ public partial class HotkeyInput : ComponentBase
         if (e.Code.StartsWith("Key")) return e.Code.Substring(3); // "KeyA" -> "A"
         if (e.Code.StartsWith("Digit")) return "D" + e.Code.Substring(5); // "Digit1" -> "D1"
         // "Numpad5" becomes "NumPad5".
-        if (e.Code.StartsWith("Numpad")) return "NumPad" + e.Code.Substring(6);
+        if (e.Code.StartsWith("Numpad"))
+        {
+            var rest = e.Code.Substring(6);
+            if (rest.Length == 1 && char.IsDigit(rest[0])) return "NumPad" + rest;
+            if (rest == "Enter") return "Enter";
+            if (rest == "Add" || rest == "Subtract" || rest == "Multiply" || rest == "Divide" || rest == "Decimal") return rest;
+            return "";
+        }
         if (e.Code.StartsWith("F") && e.Code.Length <= 3 && char.IsDigit(e.Code[1])) return e.Code; // F1-F24
 
         // These keys are matched by Key and renamed to System.Windows.Forms.Keys member names.
