@@ -50,15 +50,22 @@ public class UnixTimestampTransformation : ITransformation
             DateTimeOffset dt;
             // Values up to 3×10^10 are read as seconds (up to roughly the year 2920); larger ones
             // as milliseconds, so 1700000000000 is milliseconds.
-            if (unixTime > 30_000_000_000) // 3×10^10 を超えるならミリ秒とみなす
+            try
             {
-                 dt = DateTimeOffset.FromUnixTimeMilliseconds(unixTime);
+                if (unixTime > 30_000_000_000) // 3×10^10 を超えるならミリ秒とみなす
+                {
+                     dt = DateTimeOffset.FromUnixTimeMilliseconds(unixTime);
+                }
+                else
+                {
+                     // FromUnixTimeSeconds throws for values below year 1; such a large negative input
+                     // is reported as a failure result below.
+                     dt = DateTimeOffset.FromUnixTimeSeconds(unixTime);
+                }
             }
-            else
+            catch (ArgumentOutOfRangeException)
             {
-                 // FromUnixTimeSeconds throws for values below year 1; such a large negative input
-                 // is not caught here.
-                 dt = DateTimeOffset.FromUnixTimeSeconds(unixTime);
+                return Task.FromResult(Result<ClipboardData>.Fail("Timestamp is out of range"));
             }
             
             // ローカルタイムに変換して表示
