@@ -190,6 +190,11 @@ public partial class App : Application
         catch (Exception)
         {
             // 检查失败时保持当前窗口
+            if (ShutdownMode == ShutdownMode.OnExplicitShutdown)
+            {
+                // 主窗口已关闭且无法重新打开，退出应用
+                Shutdown();
+            }
         }
     }
 
