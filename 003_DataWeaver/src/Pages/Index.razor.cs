@@ -1714,7 +1714,12 @@ public class Index : ComponentBase, IDisposable
 
     private async void RefreshLocalApps()
     {
-        _localApps = await LocalAppService.GetAllAppsAsync();
+        try
+        {
+            _localApps = await LocalAppService.GetAllAppsAsync();
+            await InvokeAsync(StateHasChanged);
+        }
+        catch { }
     }
 
     private void ShowPackageAppModalFromInput()
