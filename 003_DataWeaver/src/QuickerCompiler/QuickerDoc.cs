@@ -128,10 +128,10 @@ namespace QuickerCompiler
         public bool? AllowInput { get; set; }
         public string? VisibleExpression { get; set; }
         /// <summary>
-        /// Populate fills in the default when the JSON omits the key, keeping the list non-null for
+        /// When the JSON omits the key, the initializer is kept, so the list stays non-null for
         /// callers.
         /// </summary>
-        [JsonProperty(DefaultValueHandling = DefaultValueHandling.Populate)]
+        [JsonProperty(DefaultValueHandling = DefaultValueHandling.Include)]
         public List<SelectionItem> SelectionItems { get; set; } = [];
         public bool? ReplaceVariable { get; set; }
         public List<string> ValidForList { get; set; } = [];
