@@ -28,6 +28,7 @@ public class LocalAppService
     /// </summary>
     private readonly object _lock = new();
     private bool _initialized;
+    private bool _indexLoadFailed;
 
     public LocalAppService(IPythonService pythonService, IConfiguration config, IStorageService storage)
     {
@@ -290,11 +291,12 @@ public class LocalAppService
                 _index = JsonSerializer.Deserialize<LocalAppIndex>(text) ?? new();
             }
         }
-        catch { _index = new(); }
+        catch { _index = new(); _indexLoadFailed = true; }
     }
 
     private async Task SaveIndexAsync()
     {
+        if (_indexLoadFailed) return;
         try
         {
             var json = JsonSerializer.Serialize(_index, new JsonSerializerOptions { WriteIndented = true });
