@@ -557,6 +557,16 @@ except NameError:
                 return false;
 
             var data = await _storage.ReadBytesAsync(fromFull);
+            if (string.Equals(fromFull, toFull, StringComparison.OrdinalIgnoreCase))
+            {
+                if (string.Equals(fromFull, toFull, StringComparison.Ordinal))
+                    return true;
+
+                await _storage.DeleteFileAsync(fromFull);
+                await _storage.WriteBytesAsync(toFull, data);
+                return true;
+            }
+
             await _storage.WriteBytesAsync(toFull, data);
             await _storage.DeleteFileAsync(fromFull);
             return true;
