@@ -47,6 +47,7 @@ public sealed class SessionState
     public CancellationTokenSource? CurrentCts { get; set; }
     private Task? _workerTask;
     private bool _loaded;
+    private bool _loadFailed;
 
     public SessionState(string sessionId, string historyDir, string workspaceDir, IStorageService storage)
     {
@@ -107,7 +108,7 @@ public sealed class SessionState
                 StepCounter = Cells.Any() ? Cells.Max(c => c.Index) : 0;
             }
         }
-        catch { lock (Lock) { Cells = []; StepCounter = 0; } }
+        catch { lock (Lock) { Cells = []; StepCounter = 0; _loadFailed = true; } }
         _loaded = true;
     }
 
@@ -116,6 +117,8 @@ public sealed class SessionState
         try
         {
             var path = Path.Combine(HistoryDir, $"{SessionId}.json");
+            // A history file that could not be read is kept as it is rather than replaced.
+            if (_loadFailed) return;
             string json;
             // Serializing under the lock keeps the worker from changing Cells mid-write; the file
             // write happens outside it.
