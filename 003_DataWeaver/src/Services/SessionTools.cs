@@ -674,10 +674,10 @@ namespace DataWeaver.Services
                 var escapedForIframe = System.Net.WebUtility.HtmlEncode(htmlContent);
 
                 // 2. 创建包裹在 iframe 中的 HTML 块
-                // sandbox="allow-scripts allow-same-origin allow-popups" 允许脚本运行（例如 Plotly.js 图表脚本、ECharts 自动高度探测）
-                // 自动高度：加载成功后探测内部文档高度进行自适应撑开
+                // sandbox="allow-scripts allow-popups" 允许脚本运行（例如 Plotly.js 图表脚本），但不授予同源权限
+                // 自动高度：加载成功后尝试探测内部文档高度进行自适应撑开，无法访问时保持最小高度
                 var uniqueId = "ifr_" + Guid.NewGuid().ToString("N").Substring(0, 8);
-                return $@"<iframe id=""{uniqueId}"" class=""ai-sandboxed-iframe"" srcdoc=""{escapedForIframe}"" style=""width:100%; min-height:400px; border:1px solid #e2e8f0; border-radius:8px; background:#fff;"" onload=""try{{ this.style.height = (this.contentWindow.document.documentElement.scrollHeight + 20) + 'px'; }} catch(e){{}}"" sandbox=""allow-scripts allow-same-origin allow-popups""></iframe>";
+                return $@"<iframe id=""{uniqueId}"" class=""ai-sandboxed-iframe"" srcdoc=""{escapedForIframe}"" style=""width:100%; min-height:400px; border:1px solid #e2e8f0; border-radius:8px; background:#fff;"" onload=""try{{ this.style.height = (this.contentWindow.document.documentElement.scrollHeight + 20) + 'px'; }} catch(e){{}}"" sandbox=""allow-scripts allow-popups""></iframe>";
             }
             catch
             {
