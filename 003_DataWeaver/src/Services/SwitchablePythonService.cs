@@ -19,6 +19,8 @@ public class SwitchablePythonService : IPythonService
     private readonly SemaphoreSlim _switchLock = new(1, 1);
     private bool _backgroundDetectionStarted;
     private volatile bool _preferEmbeddedPython;
+    private string? _pythonDirectory;
+    private volatile bool _initialized;
 
     public SwitchablePythonService(
         PyodidePythonService pyodideService,
@@ -32,6 +34,12 @@ public class SwitchablePythonService : IPythonService
     public void SetPreferEmbeddedPython(bool preferEmbeddedPython)
     {
         _preferEmbeddedPython = preferEmbeddedPython;
+        if (preferEmbeddedPython && _initialized)
+        {
+            // After initialization the embedded service is initialized before it is selected.
+            _ = Task.Run(() => TrySwitchToEmbeddedAsync(_pythonDirectory));
+            return;
+        }
         // Applies the choice at once, replacing any earlier background switch.
         _currentService = preferEmbeddedPython ? _embedPythonService : _pyodideService;
 
@@ -51,9 +59,9 @@ public class SwitchablePythonService : IPythonService
         // embedded service is selected.
         _pyodideService.SetJSRuntime(jsRuntime);
         _currentService.SetJSRuntime(jsRuntime);
-        if (!_preferEmbeddedPython)
+        if (!_preferEmbeddedPython && _initialized)
         {
-            StartBackgroundDetection();
+            StartBackgroundDetection(_pythonDirectory);
         }
     }
 
@@ -65,6 +73,8 @@ public class SwitchablePythonService : IPythonService
         }
 
         await _currentService.InitAsync(pythonDirectory);
+        _pythonDirectory = pythonDirectory;
+        _initialized = true;
         if (!_preferEmbeddedPython)
         {
             StartBackgroundDetection(pythonDirectory);
