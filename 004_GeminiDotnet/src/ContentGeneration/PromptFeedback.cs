@@ -23,7 +23,6 @@ namespace GeminiDotnet.ContentGeneration
         /// and no candidates are returned. 
         /// Rephrase the prompt.
         /// </summary>
-        [JsonRequired]
         public BlockReason? BlockReason { get; init; }
     }
 }
