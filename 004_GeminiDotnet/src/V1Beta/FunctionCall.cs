@@ -8,9 +8,8 @@ public partial class FunctionCall
 {
     /// <summary>Optional. The function parameters and values in JSON object format.
     /// </summary>
-    [JsonRequired]
     [JsonPropertyName("args")]
-    public required JsonElement Arguments { get; init; }
+    public JsonElement Arguments { get; init; }
 
     /// <summary>Optional. Unique id of the function call.
     /// </summary>

@@ -201,7 +201,7 @@ public sealed class GeminiChatClient : IChatClient
 			if (part.FunctionCall is { } call)
 			{
 				contents.Add(new FunctionCallContent(call.Id ?? Guid.NewGuid().ToString("N"), call.Name,
-					call.Arguments.Deserialize<Dictionary<string, object?>>(AIJsonUtilities.DefaultOptions))
+					call.Arguments.ValueKind == JsonValueKind.Undefined ? null : call.Arguments.Deserialize<Dictionary<string, object?>>(AIJsonUtilities.DefaultOptions))
 				{
 					AdditionalProperties = part.ThoughtSignature is null
 						? null
