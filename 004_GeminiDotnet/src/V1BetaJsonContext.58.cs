@@ -62,7 +62,7 @@ namespace GeminiDotnet;
 [JsonSerializable(typeof(UploadToFileSearchStoreRequest))]
 [JsonSerializable(typeof(UploadToFileSearchStoreOperation))]
 [JsonSerializable(typeof(ListDocumentsResponse))]
-[JsonSerializable(typeof(Document))]
+[JsonSerializable(typeof(GeminiDotnet.V1Beta.FileSearchStores.Document))]
 
 [JsonSerializable(typeof(ListGeneratedFilesResponse))]
 [JsonSerializable(typeof(GeneratedFile))]
