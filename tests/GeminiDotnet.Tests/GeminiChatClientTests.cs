@@ -69,6 +69,21 @@ public class GeminiChatClientTests
     }
 
     [Fact]
+    public async Task A_reply_without_the_optional_args_and_block_reason_is_read()
+    {
+        using var server = new StubServer(
+            ("""{"candidates":[{"content":{"role":"model","parts":[{"functionCall":{"name":"Now"}}]}}],"promptFeedback":{"safetyRatings":[]}}""", "application/json", HttpStatusCode.OK),
+            (Reply("""{"text":"It is noon."}"""), "application/json", HttpStatusCode.OK));
+        var client = new ChatClientBuilder(Client(server)).UseFunctionInvocation().Build();
+        var now = AIFunctionFactory.Create(() => "12:00", "Now", "Tells the time.");
+
+        var response = await client.GetResponseAsync("What time is it?", new ChatOptions { Tools = [now] });
+
+        Assert.Equal("It is noon.", response.Text);
+        Assert.Equal("12:00", (string?)server.Requests[1].Body["contents"]![2]!["parts"]![0]!["functionResponse"]!["response"]!["result"]);
+    }
+
+    [Fact]
     public async Task GetStreamingResponseAsync_yields_the_text_in_order()
     {
         using var server = new StubServer(
