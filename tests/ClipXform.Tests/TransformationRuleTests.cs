@@ -36,7 +36,7 @@ public class TransformationRuleTests
     }
 
     [Fact]
-    public async Task Unix_timestamps_above_3e10_are_milliseconds_and_dates_convert_back()
+    public async Task Unix_timestamps_above_3e10_are_milliseconds_out_of_range_ones_fail_and_dates_convert_back()
     {
         var unix = new UnixTimestampTransformation();
         var seconds = (await Run(unix, "1700000000")).Value!.TextData;
@@ -45,6 +45,7 @@ public class TransformationRuleTests
         Assert.StartsWith("2920-", (await Run(unix, "30000000000")).Value!.TextData);
         Assert.StartsWith("1970-", (await Run(unix, "30000000001")).Value!.TextData);
         Assert.Equal("1700000000 (Seconds)\n1700000000000 (Milliseconds)", (await Run(unix, "2023-11-14T22:13:20Z")).Value!.TextData);
+        Assert.Equal("Timestamp is out of range", (await Run(unix, "1234567890123456789")).ErrorMessage);
         Assert.False(unix.CanExecute(new ClipboardData("soon")));
     }
 
