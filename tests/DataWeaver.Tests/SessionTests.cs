@@ -65,4 +65,22 @@ public class SessionTests
         await reloaded.DeleteSessionAsync(shared, id);
         Assert.Empty(await reloaded.GetSessionListAsync(shared));
     }
+
+    [Fact]
+    public async Task A_history_file_that_cannot_be_read_is_kept_when_the_session_is_saved()
+    {
+        var runner = new ServiceCollection().AddRunner()
+            .AddSingleton<IPythonService>(TestPython.Place())
+            .BuildServiceProvider().GetRequiredService<AiBackgroundRunner>();
+        var shared = Path.Combine(Path.GetTempPath(), "dw-session-" + Guid.NewGuid().ToString("N"));
+        var file = Path.Combine(shared, "history", "s1.json");
+        Directory.CreateDirectory(Path.GetDirectoryName(file)!);
+        await File.WriteAllTextAsync(file, "[{\"Tag\":\"In\",");
+
+        await runner.LoadSessionAsync(shared, "s1");
+        await runner.SaveSessionAsync("s1");
+
+        Assert.Empty(runner.GetSnapshot("s1").Cells);
+        Assert.Equal("[{\"Tag\":\"In\",", await File.ReadAllTextAsync(file));
+    }
 }
