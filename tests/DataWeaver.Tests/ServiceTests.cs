@@ -21,6 +21,19 @@ public class ServiceTests
     }
 
     [Fact]
+    public async Task Renaming_a_shared_file_to_its_own_name_keeps_it()
+    {
+        var python = new PyodidePythonService(new FileSystemStorageService());
+        var name = "same-" + Guid.NewGuid().ToString("N") + ".csv";
+        var path = Path.Combine(AppPaths.GetSharedDataDir(), name);
+        Directory.CreateDirectory(AppPaths.GetSharedDataDir());
+        await File.WriteAllTextAsync(path, "x,y");
+
+        Assert.True(await python.RenameSharedFile(name, name));
+        Assert.Equal("x,y", await File.ReadAllTextAsync(path));
+    }
+
+    [Fact]
     public async Task LocalApp_is_created_listed_and_run_with_its_input_file()
     {
         var python = TestPython.Place();
