@@ -350,7 +350,7 @@ public class AppRunnerModal : ComponentBase
             var targetPath = await GetUniqueFilePath(_storageService, Path.Combine(dataDir, fileName));
             // The path is recorded only after the write succeeds. A failed upload leaves the input
             // empty, and Run stays disabled.
-            await _storageService.WriteBrowserFilesync(targetPath, e.File);
+            await _storageService.WriteBrowserFileAsync(targetPath, e.File);
             _inputFilePath = targetPath;
             StateHasChanged();
         }

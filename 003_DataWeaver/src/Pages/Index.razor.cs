@@ -141,8 +141,8 @@ public class Index : ComponentBase, IDisposable
         builder.AddComponentParameter(49, "OnExportSession", EventCallback.Factory.Create<string>(this, ExportSessionAsync));
         builder.AddComponentParameter(50, "OnLoginClick", EventCallback.Factory.Create(this, ShowLoginModal));
         builder.AddComponentParameter(51, "OnLogoutComplete", EventCallback.Factory.Create(this, OnLogoutComplete));
-        builder.AddComponentParameter(52, "OnRunApp", EventCallback.Factory.Create<string>(this, RunLocalAppAsync));
-        builder.AddComponentParameter(53, "OnViewCode", EventCallback.Factory.Create<string>(this, ViewAppCodeAsync));
+        builder.AddComponentParameter(52, "OnRunApp", EventCallback.Factory.Create<string>(this, RunLocalApp));
+        builder.AddComponentParameter(53, "OnViewCode", EventCallback.Factory.Create<string>(this, ViewAppCode));
         builder.AddComponentParameter(54, "OnDeleteApp", EventCallback.Factory.Create<string>(this, DeleteLocalAppAsync));
         builder.AddComponentParameter(55, "OnConfirmDeleteApp", EventCallback.Factory.Create<string>(this, ShowDeleteAppConfirm));
         builder.AddComponentParameter(56, "OnRenameApp", EventCallback.Factory.Create<(string, string)>(this, RenameLocalAppAsync));
@@ -1016,7 +1016,7 @@ public class Index : ComponentBase, IDisposable
                 var fileName = Path.GetFileName(file.Name);
                 var targetPath = await GetUniqueFilePath(_storageService, Path.Combine(_sharedDataDir, fileName));
 
-                await _storageService.WriteBrowserFilesync(targetPath, file);
+                await _storageService.WriteBrowserFileAsync(targetPath, file);
                 var fileInfo = new System.IO.FileInfo(targetPath);
                 var relativePath = Path.GetRelativePath(_sharedDataDir, targetPath).Replace("\\", "/");
                 var newNode = new FileTreeNode
@@ -1252,7 +1252,7 @@ public class Index : ComponentBase, IDisposable
                 var fileName = Path.GetFileName(file.Name);
                 var targetPath = await GetUniqueFilePath(_storageService, Path.Combine(data.FolderPath, fileName));
 
-                await _storageService.WriteBrowserFilesync(targetPath, file);
+                await _storageService.WriteBrowserFileAsync(targetPath, file);
                 var fileInfo = new System.IO.FileInfo(targetPath);
                 var relativePath = Path.GetRelativePath(_sharedDataDir, targetPath).Replace("\\", "/");
                 var newNode = new FileTreeNode
@@ -1747,7 +1747,7 @@ public class Index : ComponentBase, IDisposable
         StateHasChanged();
     }
 
-    private void RunLocalAppAsync(string appId)
+    private void RunLocalApp(string appId)
     {
         var app = _localApps.FirstOrDefault(a => a.Id == appId);
         if (app == null) return;
@@ -1757,7 +1757,7 @@ public class Index : ComponentBase, IDisposable
         StateHasChanged();
     }
 
-    private void ViewAppCodeAsync(string appId)
+    private void ViewAppCode(string appId)
     {
         var app = _localApps.FirstOrDefault(a => a.Id == appId);
         if (app == null) return;

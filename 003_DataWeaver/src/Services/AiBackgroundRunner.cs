@@ -302,7 +302,7 @@ public sealed class AiBackgroundRunner
         var availableFilesText = (req.AvailableFiles == null || req.AvailableFiles.Count == 0)
             ? "(空)"
             : string.Join(", ", req.AvailableFiles);
-        var context7Json = JsonSerializer.Serialize(new
+        var instructionsJson = JsonSerializer.Serialize(new
         {
             libraryId = "/fonts",
             workingDir = "/shared-data",
@@ -350,7 +350,7 @@ public sealed class AiBackgroundRunner
             ct);
 
         var aiAgent = chatClient.AsAIAgent(
-            instructions: context7Json,
+            instructions: instructionsJson,
             tools: new List<AITool>
             {
                 AIFunctionFactory.Create(tools.RunPython, "RunPython"),
@@ -493,7 +493,7 @@ public sealed class AiBackgroundRunner
                 tools.AppendTimelineItem(new OutputItem
                 {
                     Title = "系统反馈", SubTitle = "Function Response", Status = "done",
-                    Html = $"<div class='text-muted small'>{WebUtility.HtmlEncode(resultContent.ToString())}</div>",
+                    Html = $"<div class='text-muted small'>{WebUtility.HtmlEncode(resultContent)}</div>",
                     IsOpen = false, 
                     EndTime = DateTime.Now,
                     StartTime = userTakeoverStartTime
@@ -807,7 +807,7 @@ public sealed class AiBackgroundRunner
         var result = await aiAgent.RunAsync(new ChatMessage(ChatRole.User, "请根据我们的对话历史，生成Python应用代码。"), session);
         // Only the first assistant text part is used. Text in any later assistant messages is
         // ignored.
-        var lastOutput = result.Messages
+        var replyText = result.Messages
             .Where(m => m.Role == ChatRole.Assistant)
             .SelectMany(m => m.Contents)
             .OfType<TextContent>()
@@ -815,32 +815,32 @@ public sealed class AiBackgroundRunner
             .FirstOrDefault() ?? "";
 
         // 提取代码块（去除可能的markdown标记）
-        var startIdx = lastOutput.IndexOf("```python");
+        var startIdx = replyText.IndexOf("```python");
         if (startIdx >= 0)
         {
             startIdx += "```python".Length;
-            var endIdx = lastOutput.IndexOf("```", startIdx);
+            var endIdx = replyText.IndexOf("```", startIdx);
             if (endIdx > startIdx)
             {
-                return lastOutput.Substring(startIdx, endIdx - startIdx).Trim();
+                return replyText.Substring(startIdx, endIdx - startIdx).Trim();
             }
         }
         
-        startIdx = lastOutput.IndexOf("```");
+        startIdx = replyText.IndexOf("```");
         if (startIdx >= 0)
         {
             startIdx += 3;
-            var skipLang = lastOutput.IndexOf('\n', startIdx);
+            var skipLang = replyText.IndexOf('\n', startIdx);
             if (skipLang > startIdx) startIdx = skipLang + 1;
             
-            var endIdx = lastOutput.IndexOf("```", startIdx);
+            var endIdx = replyText.IndexOf("```", startIdx);
             if (endIdx > startIdx)
             {
-                return lastOutput.Substring(startIdx, endIdx - startIdx).Trim();
+                return replyText.Substring(startIdx, endIdx - startIdx).Trim();
             }
         }
 
-        return lastOutput;
+        return replyText;
     }
 
     private string GetChatModelId() => _accountService.ChatModel;

@@ -28,11 +28,11 @@ public static class DefaultSkillsSeeder
             // Embedded names use dots to encode slashes:  DataWeaver.DefaultSkills.myskill.SKILL.md
             var rest = resourceName[prefix.Length..]; // e.g. "myskill.SKILL.md"
             // "myskill.SKILL.md" gives index 7, so the skill name is "myskill".
-            var lastDot = rest.LastIndexOf(".SKILL.md", StringComparison.Ordinal);
-            if (lastDot < 0) continue;
+            var suffixIndex = rest.LastIndexOf(".SKILL.md", StringComparison.Ordinal);
+            if (suffixIndex < 0) continue;
 
             // Underscores become hyphens, so "my_skill" is written to the folder "my-skill".
-            var skillName = rest[..lastDot].Replace('_', '-'); // slugified back if needed
+            var skillName = rest[..suffixIndex].Replace('_', '-'); // slugified back if needed
             var targetPath = Path.Combine(skillsDir, skillName, "SKILL.md");
 
             // An existing SKILL.md keeps its content; only skills without one are written.

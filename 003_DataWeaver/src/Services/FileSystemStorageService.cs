@@ -106,24 +106,24 @@ public class FileSystemStorageService : IStorageService
 
     public Task MoveFileAsync(string sourcePath, string destPath)
     {
-         var wsoure_path=NPath(sourcePath);
-        var wdest_path=NPath(destPath);
-        var dir = Path.GetDirectoryName(wdest_path);
+        var sourceFullPath = NPath(sourcePath);
+        var destFullPath = NPath(destPath);
+        var dir = Path.GetDirectoryName(destFullPath);
         if (!string.IsNullOrEmpty(dir)) Directory.CreateDirectory(dir);
         // File.Move throws if the destination already exists, because no overwrite flag is passed.
-        File.Move(wsoure_path, wdest_path);
+        File.Move(sourceFullPath, destFullPath);
         return Task.CompletedTask;
     }
 
     public Task MoveDirectoryAsync(string sourcePath, string destPath)
     {
-         var wsoure_path=NPath(sourcePath);
-        var wdest_path=NPath(destPath);
-        Directory.Move(wsoure_path, wdest_path);
+        var sourceFullPath = NPath(sourcePath);
+        var destFullPath = NPath(destPath);
+        Directory.Move(sourceFullPath, destFullPath);
         return Task.CompletedTask;
     }
 
-    public async Task WriteBrowserFilesync(string path, IBrowserFile browserFile)
+    public async Task WriteBrowserFileAsync(string path, IBrowserFile browserFile)
     {
         var wpath = NPath(path);
         var dir = Path.GetDirectoryName(wpath);

@@ -13,7 +13,7 @@ public interface IStorageService
     Task WriteTextAsync(string path, string content);
     Task<byte[]> ReadBytesAsync(string path);
     Task WriteBytesAsync(string path, byte[] data);
-    Task WriteBrowserFilesync(string path, IBrowserFile browserFile);
+    Task WriteBrowserFileAsync(string path, IBrowserFile browserFile);
     Task DeleteFileAsync(string path);
 
     Task<bool> DirectoryExistsAsync(string path);

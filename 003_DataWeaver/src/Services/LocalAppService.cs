@@ -200,8 +200,8 @@ public class LocalAppService
         {
             app.Status = "running";
             app.LastRunAt = DateTime.Now;
-            // The status is set before execution so listeners can show "running"; it is not saved
-            // to disk until the run finishes.
+            // The status is set before execution so listeners can show "running"; the status is
+            // never saved to disk (LocalAppInfo.Status is not serialized).
             AppsChanged?.Invoke();
 
             var code = await _storage.ReadTextAsync(app.PythonFilePath);
@@ -226,19 +226,18 @@ public class LocalAppService
             }
 
             // Apps get a 60-second timeout, longer than the interface's 30-second default.
-            var (success, data, pex, error) = await _pythonService.ExecutePythonAsync(code, CancellationToken.None, timeoutMs: 60000);
+            var (success, stdout, errorMessage, stderr) = await _pythonService.ExecutePythonAsync(code, CancellationToken.None, timeoutMs: 60000);
 
             app.Status = success ? "ready" : "error";
             await SaveIndexAsync();
             AppsChanged?.Invoke();
-            // Falls back to the tuple's second element when the data element is empty.
-            var output = string.IsNullOrEmpty(data) ? pex : data;
-            return (success, output, error);
+            // Falls back to the error message when the script printed nothing.
+            var output = string.IsNullOrEmpty(stdout) ? errorMessage : stdout;
+            return (success, output, stderr);
         }
         catch (Exception ex)
         {
-            // The error status is not saved here, so after a restart the saved status is whatever
-            // the last successful save recorded.
+            // The error status is not saved; after a restart every app starts as "ready".
             app.Status = "error";
             AppsChanged?.Invoke();
             return (false, "", ex.Message);

@@ -73,7 +73,7 @@ namespace DataWeaver.Services
         }
 
         // =========================
-        // 4. ToolCall 调用记录（例如 execute_python）
+        // ToolCall 调用记录（例如 RunPython）
         // =========================
         [Description("执行Python代码。代码应从数据目录读取@文件名对应文件。")]
         public async Task<string> RunPython(
@@ -143,8 +143,8 @@ namespace DataWeaver.Services
         public async Task<string> GetQuickerDic(
             )
         {
-            var fun = Quicker.generateQuickerCode();
-            return string.Join("\r\n", fun.Select(a => a.Key+","+a.Value.tip));
+            var functions = Quicker.generateQuickerCode();
+            return string.Join("\r\n", functions.Select(a => a.Key+","+a.Value.tip));
         }
         
         [Description("读取某个函数详细参数。")]
@@ -152,8 +152,8 @@ namespace DataWeaver.Services
             [Description("quicker函数名字 例如 sys:excelRange")]string name  
             )
         {
-            var fun = Quicker.generateQuickerCode();
-            if (fun.TryGetValue(name, out var value))
+            var functions = Quicker.generateQuickerCode();
+            if (functions.TryGetValue(name, out var value))
             {
                 return value.args;
             }
@@ -175,8 +175,8 @@ namespace DataWeaver.Services
         {
             try
             {
-                var client1 = new HttpClient();
-                var info = await Quicker.RegexQuickerCode(url1, client1);
+                var httpClient = new HttpClient();
+                var info = await Quicker.RegexQuickerCode(url1, httpClient);
                 var data=info.LastOrDefault();
                 
                 var uriBuilder = new UriBuilder("https://api.getquicker.net/api/profiles/GetSharedActionByLink");
@@ -191,12 +191,12 @@ namespace DataWeaver.Services
 
                 request.Headers.Add("Accept", "application/json");
                 request.Headers.Add("Authorization", "Bearer <ACCESS_TOKEN>");
-                var response = await client1.SendAsync(request);
+                var response = await httpClient.SendAsync(request);
                 response.EnsureSuccessStatusCode();
                 string responseContent = await response.Content.ReadAsStringAsync();
                
-                  var dy = new QuickerCompiler.DynamicJsonObject(responseContent);
-                    responseContent = dy["data"].ToString()??"";
+                  var responseJson = new QuickerCompiler.DynamicJsonObject(responseContent);
+                    responseContent = responseJson["data"].ToString()??"";
                     return await GetQuicker2Json(responseContent);
             }
             catch (Exception e )
