@@ -52,8 +52,6 @@ public class PackageAppModal : ComponentBase
         // Header
         builder.OpenElement(6, "div");
         builder.AddAttribute(7, "class", "modal-header");
-        // The sequence numbers repeat for every icon in the loop. Blazor allows this because
-        // sequence numbers identify source positions, not element instances.
         builder.OpenElement(8, "h3");
         builder.AddMarkupContent(9, "<i class=\"bi bi-box-seam me-2\"></i>");
         builder.AddContent(10, I18n.T("package.title"));
@@ -139,6 +137,8 @@ public class PackageAppModal : ComponentBase
             builder.CloseElement();
             builder.OpenElement(55, "div");
             builder.AddAttribute(56, "class", "icon-picker");
+            // The sequence numbers repeat for every icon in the loop. Blazor allows this because
+            // sequence numbers identify source positions, not element instances.
             foreach (var icon in _availableIcons)
             {
                 builder.OpenElement(57, "span");

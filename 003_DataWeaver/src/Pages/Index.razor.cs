@@ -402,12 +402,12 @@ public class Index : ComponentBase, IDisposable
                 currentSession.IsProcessing = snap.IsRunning;
             }
 
-            // 结束时自动滚到底
+            // 运行中自动滚到底
             ApplySnapshot(snap, snap.IsRunning);
 
             StateHasChanged();
 
-            // 任务结束 → 刷新额度 + 刷新历史列表（Title 与 UpdatedAt 在 Runner 里写入）
+            // 每次更新 → 刷新额度 + 刷新历史列表（Title 与 UpdatedAt 在 Runner 里写入）
             await Account.RefreshUsageAsync();
             await RefreshHistoryListAsync();
 

@@ -385,7 +385,7 @@
                 try { py.FS.unlink(dataRoot + '/' + path); } catch { }
             }
         },
-        // relative path -> mtime of every file under /shared-data
+        // relative path -> "mtime:size" of every file under /shared-data
         listFs(py, dir = dataRoot, out = new Map()) {
             for (const name of py.FS.readdir(dir)) {
                 if (name === '.' || name === '..') continue;
