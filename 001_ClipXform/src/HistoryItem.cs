@@ -138,9 +138,9 @@ public class HistoryItem
     }
 
     /// <summary>
-    /// OrginalClipboardData, ResultClipboardData の ReInferFormats() を実行し、
-    /// PreView、FullPreViewを再生成し、
-    /// GUI表示(OrginalDataType,ResultDataType)に反映する
+    /// OriginalClipboardData, ResultClipboardData の ReInferFormats() を実行し、
+    /// OriginalDataPreview、FullOriginalData、ResultDataPreview を再生成し、
+    /// GUI表示(OriginalDataType,ResultDataType)に反映する
     /// </summary>
     public void ReInferFormats()
     {

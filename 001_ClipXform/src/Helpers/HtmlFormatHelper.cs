@@ -87,18 +87,17 @@ public static class HtmlFormatHelper
         var encoding = Encoding.UTF8;
 
         // First compute the byte counts with zeros as placeholders
-        var headerTempateStart = "Version:0.9\r\nStartHTML:{0:00000000}\r\nEndHTML:{1:00000000}\r\nStartFragment:{2:00000000}\r\nEndFragment:{3:00000000}\r\n";
+        var headerTemplate = "Version:0.9\r\nStartHTML:{0:00000000}\r\nEndHTML:{1:00000000}\r\nStartFragment:{2:00000000}\r\nEndFragment:{3:00000000}\r\n";
         // Every value is padded to eight digits, so the header has the same byte length with zeros
         // as with the real offsets. Here it is 13+20+18+24+22 = 97 bytes, so StartHTML is 97. This
         // holds while offsets stay below 100,000,000.
-        int startHtml = encoding.GetByteCount(string.Format(headerTempateStart, 0,0,0,0));
+        int startHtml = encoding.GetByteCount(string.Format(headerTemplate, 0,0,0,0));
         // The fragment header is 34 bytes, so StartFragment is 97 + 34 = 131.
         int startFragment = startHtml + Encoding.UTF8.GetByteCount(fragmentHeader);
         int endFragment = startFragment + Encoding.UTF8.GetByteCount(htmlFragment);
         int endHtml = endFragment + Encoding.UTF8.GetByteCount(fragmentFooter);
 
         // Re-construct the final string, now replacing the placeholders with numbers.
-        var headerTemplate = "Version:0.9\r\nStartHTML:{0:00000000}\r\nEndHTML:{1:00000000}\r\nStartFragment:{2:00000000}\r\nEndFragment:{3:00000000}\r\n";
         string header = string.Format(headerTemplate, startHtml, endHtml, startFragment, endFragment);
 
         // The header is ASCII, so the offsets counted from its start match the byte positions of

@@ -367,8 +367,8 @@ public class SnippetList() : ComponentBase, IAsyncDisposable
                 (s.Memo?.ToLowerInvariant().Contains(term) ?? false));
         }
         
-        // ToList fixes the result now. The Where lambdas read the searchTerm and selectedGroup
-        // fields, so a deferred query would pick up later values.
+        // ToList fixes the result now. The group filter reads the selectedGroup field, so a
+        // deferred query would pick up later values.
         NavController.SetItems(result.ToList());
     }
     

@@ -1,7 +1,7 @@
 namespace ClipXform.Services;
 
 /// <summary>
-/// 推薦アクション（バックエンドが決定論的に算出、フロントエンドは描画のみ）
+/// 推薦アクション（バックエンドがルールまたは AI で算出、フロントエンドは描画のみ）
 /// </summary>
 public class RecommendedAction
 {

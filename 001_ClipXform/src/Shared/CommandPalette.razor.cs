@@ -93,21 +93,17 @@ namespace ClipXform.Shared
             // Transformation Commands
             foreach (var t in TransformationService.GetAvailableTransformations())
             {
-                // Capture variable for closure
-                var currentT = t;
                 // A transformation is listed only when the cached snapshot exists and the
                 // transformation accepts it. With an empty or unreadable clipboard, all
                 // transformations are hidden.
-                allCommands.Add(new CommandItem(currentT.Name, "Transformation", async () => await ExecuteTransformation(currentT), () => cachedClipboardData != null && currentT.CanExecute(cachedClipboardData)));
+                allCommands.Add(new CommandItem(t.Name, "Transformation", async () => await ExecuteTransformation(t), () => cachedClipboardData != null && t.CanExecute(cachedClipboardData)));
             }
             
             // Snippet Commands
             var snippets = SnippetService.GetSnippets();
             foreach (var s in snippets)
             {
-                // Capture variable for closure
-                var currentS = s;
-                allCommands.Add(new CommandItem(currentS.Title, "Snippet", async () => await ExecuteSnippet(currentS), () => true));
+                allCommands.Add(new CommandItem(s.Title, "Snippet", async () => await ExecuteSnippet(s), () => true));
             }
         }
 

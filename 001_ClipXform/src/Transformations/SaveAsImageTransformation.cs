@@ -74,7 +74,7 @@ namespace ClipXform.Transformations
                 // SaveFileDialog needs an STA thread; the awaiting caller's thread is not
                 // guaranteed to be one, so the dialog runs on a dedicated thread and reports
                 // through the completion source.
-                var t = new Thread(() =>
+                var dialogThread = new Thread(() =>
                 {
                     try
                     {
@@ -103,8 +103,8 @@ namespace ClipXform.Transformations
                     }
                 });
 
-                t.TrySetApartmentState(ApartmentState.STA); // false where there is no COM (off Windows)
-                t.Start();
+                dialogThread.TrySetApartmentState(ApartmentState.STA); // false where there is no COM (off Windows)
+                dialogThread.Start();
 
                 try 
                 {
