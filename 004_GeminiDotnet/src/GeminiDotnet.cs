@@ -39,7 +39,7 @@ public class GeminiClient(HttpClient httpClient)
 	}
 
 	/// <summary>
-	///     Generates embeddings for the provided content using the Gemini API's EmbedContent endpoint.
+	///     Generates embeddings for the provided content using the Gemini API's batchEmbedContents endpoint.
 	/// </summary>
 	/// <param name="request">The request containing one or more text inputs to generate embeddings for.</param>
 	/// <returns>The response containing embedding vectors for the provided inputs.</returns>
@@ -75,10 +75,8 @@ public class GeminiClient(HttpClient httpClient)
 	{
 		// A null result means the body deserialized to JSON null, which is reported as an
 		// ArgumentException rather than a GeminiException.
-		var response = await httpClient.GetGeminiAsync(uri, request, requestTypeInfo, responseTypeInfo)
-						   ?? throw new ArgumentException($"Failed to deserialize response from {uri}");
-
-		return response;
+		return await httpClient.PostGeminiAsync(uri, request, requestTypeInfo, responseTypeInfo)
+			   ?? throw new ArgumentException($"Failed to deserialize response from {uri}");
 	}
 }
 

@@ -9,13 +9,13 @@ namespace GeminiDotnet;
 
 internal static class HttpClientExtensions
 {
-	public static async Task<TResp?> GetGeminiAsync<T, TResp>(this HttpClient httpClient, string uri, T? value,
+	public static async Task<TResp?> PostGeminiAsync<T, TResp>(this HttpClient httpClient, string uri, T? value,
 		JsonTypeInfo<T> requestTypeInfo, JsonTypeInfo<TResp> responseTypeInfo,
 		CancellationToken cancellationToken = default)
 	{
 		// The inner call returns a non-null task result, so the early return only guards a null
 		// response message.
-		if (await GetGeminiAsync(httpClient, uri, value, requestTypeInfo, cancellationToken) is not { } response)
+		if (await PostGeminiAsync(httpClient, uri, value, requestTypeInfo, cancellationToken) is not { } response)
 		{
 			return default;
 		}
@@ -23,8 +23,7 @@ internal static class HttpClientExtensions
 		await EnsureSuccessAsync(response, uri, cancellationToken);
 		try
 		{
-			var geminiApiResponse = await response.Content.ReadFromJsonAsync(responseTypeInfo, cancellationToken);
-			return geminiApiResponse;
+			return await response.Content.ReadFromJsonAsync(responseTypeInfo, cancellationToken);
 		}
 		catch (JsonException e)
 		{
@@ -35,12 +34,10 @@ internal static class HttpClientExtensions
 		}
 	}
 
-	public static async Task<HttpResponseMessage> GetGeminiAsync<T>(this HttpClient httpClient, string uri, T? value,
+	public static async Task<HttpResponseMessage> PostGeminiAsync<T>(this HttpClient httpClient, string uri, T? value,
 		JsonTypeInfo<T> requestTypeInfo, CancellationToken cancellationToken = default)
 	{
-		var response = await httpClient.PostAsJsonAsync(uri, value, requestTypeInfo, cancellationToken);
-
-		return response;
+		return await httpClient.PostAsJsonAsync(uri, value, requestTypeInfo, cancellationToken);
 	}
 
 	public static async IAsyncEnumerable<SseItem<TResp>> PostGeminiStreamAsync<T, TResp>(

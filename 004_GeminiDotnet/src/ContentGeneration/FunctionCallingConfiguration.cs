@@ -14,7 +14,7 @@ public record FunctionCallingConfiguration
 	public FunctionCallingMode? Mode { get; init; }
 
 	/// <summary>
-	///     Specifies which functions are allowed to be called when using the ModeAny mode.
+	///     Specifies which functions are allowed to be called when using the <see cref="FunctionCallingMode.Any"/> mode.
 	/// </summary>
 	[JsonIgnore(Condition = JsonIgnoreCondition.WhenWritingNull)]
 	public IEnumerable<string>? AllowedFunctionNames { get; init; }

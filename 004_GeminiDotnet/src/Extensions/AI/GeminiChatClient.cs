@@ -40,7 +40,7 @@ public sealed class GeminiChatClient : IChatClient
 	public async Task<ChatResponse> GetResponseAsync(IEnumerable<ChatMessage> messages, ChatOptions? options = null,
 		CancellationToken cancellationToken = default)
 	{
-		var response = await _httpClient.GetGeminiAsync(GetUri(options, "generateContent"), CreateRequest(messages, options),
+		var response = await _httpClient.PostGeminiAsync(GetUri(options, "generateContent"), CreateRequest(messages, options),
 							   JsonContext.Default.GenerateContentRequest, JsonContext.Default.GenerateContentResponse,
 							   cancellationToken)
 						   ?? throw new InvalidOperationException("The Gemini API returned an empty response.");
