@@ -135,7 +135,7 @@ public partial class StartupWindow : Window
             }
             else
             {
-                ShowServerConnectionError($"{_i18n.T("startup.serverError", (int)response.StatusCode, response.ReasonPhrase)}");
+                ShowServerConnectionError(_i18n.T("startup.serverError", (int)response.StatusCode, response.ReasonPhrase));
             }
         }
         catch (TaskCanceledException)

@@ -29,7 +29,7 @@ public sealed class AgentSkills
     public IReadOnlyList<AgentSkill> Skills { get; }
 
     public IEnumerable<AITool> GetAsTools(AgentSkillsAsToolsStrategy strategy = AgentSkillsAsToolsStrategy.Direct)
-        => Skills.Select(s => (AITool)AIFunctionFactory.Create(
+        => Skills.Select(s => AIFunctionFactory.Create(
             () => s.Instructions,
             new AIFunctionFactoryOptions { Name = ToolName(s.Name), Description = s.Description }));
 
