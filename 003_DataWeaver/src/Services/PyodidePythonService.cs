@@ -556,12 +556,14 @@ except NameError:
             if (!await _storage.FileExistsAsync(fromFull))
                 return false;
 
+            if (string.Equals(fromFull, toFull, StringComparison.Ordinal))
+                return true;
+
             var data = await _storage.ReadBytesAsync(fromFull);
+            // A name that differs only in case may be the same file, so it is deleted before the
+            // write rather than after.
             if (string.Equals(fromFull, toFull, StringComparison.OrdinalIgnoreCase))
             {
-                if (string.Equals(fromFull, toFull, StringComparison.Ordinal))
-                    return true;
-
                 await _storage.DeleteFileAsync(fromFull);
                 await _storage.WriteBytesAsync(toFull, data);
                 return true;

@@ -114,11 +114,11 @@ public sealed class SessionState
 
     public async Task SaveToDiskAsync()
     {
+        // A history file that could not be read is kept as it is rather than replaced.
+        if (_loadFailed) return;
         try
         {
             var path = Path.Combine(HistoryDir, $"{SessionId}.json");
-            // A history file that could not be read is kept as it is rather than replaced.
-            if (_loadFailed) return;
             string json;
             // Serializing under the lock keeps the worker from changing Cells mid-write; the file
             // write happens outside it.
