@@ -19,7 +19,9 @@ public class SessionTests
             return (200, Chunk("{\"role\":\"assistant\",\"tool_calls\":[{\"index\":0,\"id\":\"call_1\",\"type\":\"function\",\"function\":{\"name\":\"RunPython\",\"arguments\":\"{\\\"code\\\":\\\"print(40+2)\\\",\\\"purpose\\\":\\\"add\\\"}\"}}]}")
                          + Chunk("{}", "tool_calls") + "data: [DONE]\n\n");
         var toolResult = body.Contains("42") ? "The answer is 42." : "No result.";
-        return (200, Chunk("{\"role\":\"assistant\",\"content\":\"" + toolResult + "\"}") + Chunk("{}", "stop") + "data: [DONE]\n\n");
+        // Each word and each space comes in a chunk of its own.
+        return (200, string.Concat(System.Text.RegularExpressions.Regex.Split(toolResult, "( )").Select(t => Chunk("{\"role\":\"assistant\",\"content\":\"" + t + "\"}")))
+                     + Chunk("{}", "stop") + "data: [DONE]\n\n");
     }
 
     [Fact]

@@ -43,21 +43,23 @@ public class WebHostTests
     }
 
     [Fact]
-    public void File_tree_click_inserts_the_name_and_rename_reports_the_new_name()
+    public void File_tree_click_inserts_the_path_and_rename_reports_the_new_name()
     {
         using var ctx = Page();
         string? clicked = null;
         (string, string)? renamed = null;
-        var file = new FileTreeNode { Name = "sales.csv", FullPath = "/data/sales.csv", RelativePath = "sales.csv" };
-        var other = new FileTreeNode { Name = "other.csv", FullPath = "/data/other.csv", RelativePath = "other.csv" };
-        var tree = new FileTreeNode { Name = "shared-data", IsDirectory = true, IsExpanded = true, FullPath = "/data", Children = [file, other] };
+        var file = new FileTreeNode { Name = "sales.csv", FullPath = "/data/q1/sales.csv", RelativePath = "q1/sales.csv" };
+        var other = new FileTreeNode { Name = "other.csv", FullPath = "/data/q1/other.csv", RelativePath = "q1/other.csv" };
+        var folder = new FileTreeNode { Name = "q1", IsDirectory = true, IsExpanded = true, FullPath = "/data/q1", RelativePath = "q1", Children = [file, other] };
+        var tree = new FileTreeNode { Name = "shared-data", IsDirectory = true, IsExpanded = true, FullPath = "/data", Children = [folder] };
         var cut = ctx.Render<FileList>(p => p
             .Add(x => x.FileTree, tree).Add(x => x.SharedDataDir, "/data")
             .Add(x => x.OnFileClick, (string name) => clicked = name)
             .Add(x => x.OnRenameNode, ((string, string) r) => renamed = r));
 
         cut.FindAll(".tree-node-file .tree-name").First(n => n.TextContent.Contains("sales.csv")).Click();
-        Assert.Equal("sales.csv", clicked);
+        // The path tells this file from a sales.csv in another folder.
+        Assert.Equal("q1/sales.csv", clicked);
 
         cut.FindAll(".tree-node-file").First(n => n.TextContent.Contains("sales.csv")).ContextMenu();
         cut.FindAll(".tree-context-menu-item").First(n => n.TextContent.Contains(new I18nService().T("file.rename"))).Click();
@@ -67,7 +69,7 @@ public class WebHostTests
         Assert.Null(renamed);
         cut.Find(".tree-rename-input").Input("q1.csv");
         cut.Find(".tree-rename-input").KeyDown("Enter");
-        Assert.Equal(("/data/sales.csv", "q1.csv"), renamed);
+        Assert.Equal(("/data/q1/sales.csv", "q1.csv"), renamed);
     }
 
     [Fact]

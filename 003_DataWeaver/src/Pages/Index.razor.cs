@@ -959,7 +959,7 @@ public class Index : ComponentBase, IDisposable
     {
         var names = new List<string>();
         if (!node.IsDirectory)
-            names.Add(node.Name);
+            names.Add(node.RelativePath);
         foreach (var child in node.Children)
             names.AddRange(GetAllFileNames(child));
         return names;

@@ -456,9 +456,9 @@ public sealed class AiBackgroundRunner
                         }
 
                         lastProcessedContent = content;
-                        // Chunks that are only whitespace are dropped. A stream made only of
-                        // whitespace therefore adds no answer output.
-                        if (content is TextContent tc && !string.IsNullOrWhiteSpace(tc.Text))
+                        // Chunks that are only whitespace are dropped until text has begun, so a
+                        // stream made only of whitespace adds no answer output; later ones are kept.
+                        if (content is TextContent tc && (streamingTextBuffer.Length > 0 || !string.IsNullOrWhiteSpace(tc.Text)))
                         {
                             streamingTextBuffer.Append(tc.Text);
                         }

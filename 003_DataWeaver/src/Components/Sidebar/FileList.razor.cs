@@ -865,7 +865,7 @@ namespace DataWeaver.Components.Sidebar
                     // While this file is being renamed, clicks inside its row must not open it.
                     // The editor input stops click propagation, but the save and cancel buttons
                     // sit in the same row.
-                    builder.AddAttribute(31, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, () => { if (_renamingNodePath != node.FullPath) OnFileClick.InvokeAsync(node.Name); }));
+                    builder.AddAttribute(31, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, () => { if (_renamingNodePath != node.FullPath) OnFileClick.InvokeAsync(node.RelativePath); }));
                     // The tooltip shows the path relative to the shared folder, not the full path.
                     builder.AddAttribute(32, "title", I18n.T("file.source") + ": " + node.RelativePath);
                     builder.AddAttribute(33, "oncontextmenu", EventCallback.Factory.Create<MouseEventArgs>(this, e => OnNodeContextMenu(e, node)));
